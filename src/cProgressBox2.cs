@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using IdeaBlade.Persistence;
+using Model;
+
+namespace FranchiseLens
+{
+    public class cProgressBox2 {
+    }
+}
