@@ -1,0 +1,240 @@
+// Stand-in for IdeaBlade.Persistence.Entity and EntityColumn of DevForce (classic): a business object
+// is a DataRow of a per-type cache table owned by a PersistenceManager.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Reflection;
+
+namespace IdeaBlade.Persistence
+{
+    /// <summary>
+    /// One column of an entity type: its name (also the SQL column), its .NET type and whether it is the key.
+    /// </summary>
+    public class EntityColumn
+    {
+        public EntityColumn(string columnName, Type dataType, bool isPrimaryKey)
+        {
+            ColumnName = columnName;
+            DataType = dataType;
+            IsPrimaryKey = isPrimaryKey;
+        }
+
+        public string ColumnName { get; private set; }
+
+        /// <summary>The declared type, e.g. typeof(long?); the cache column holds the underlying type.</summary>
+        public Type DataType { get; private set; }
+
+        public bool IsPrimaryKey { get; private set; }
+
+        internal Type StorageType
+        {
+            get { return Nullable.GetUnderlyingType(DataType) ?? DataType; }
+        }
+
+        public override string ToString()
+        {
+            return ColumnName;
+        }
+    }
+
+    /// <summary>
+    /// Base of every business object. Rows live in their PersistenceManager's cache table.
+    /// </summary>
+    public abstract class Entity : DataRow
+    {
+        internal bool mIsNullEntity;
+
+        protected Entity(DataRowBuilder rowBuilder) : base(rowBuilder)
+        {
+        }
+
+        /// <summary>True for the type's null entity, returned when a lookup finds nothing.</summary>
+        public bool IsNullEntity
+        {
+            get { return mIsNullEntity; }
+        }
+
+        public PersistenceManager PersistenceManager
+        {
+            get { return ((EntityTable)Table).Manager; }
+        }
+
+        /// <summary>Adds a row made by PersistenceManager.CreateEntity to the cache (RowState becomes Added).</summary>
+        public void AddToManager()
+        {
+            if (mIsNullEntity) throw new InvalidOperationException("The null entity cannot be added.");
+            if (RowState == DataRowState.Detached) Table.Rows.Add(this);
+        }
+
+        /// <summary>Reads a column; DBNull gives default(T) (null for nullable and reference types).</summary>
+        protected T GetColumnValue<T>(EntityColumn column)
+        {
+            object value = this[column.ColumnName];
+            if (value == null || value is DBNull) return default(T);
+            return (T)value;
+        }
+
+        protected void SetColumnValue(EntityColumn column, object value)
+        {
+            this[column.ColumnName] = value ?? DBNull.Value;
+        }
+
+        /// <summary>
+        /// Navigation helper: the entity of type T whose column equals value (query Normal),
+        /// or T's null entity when value is null or nothing matches.
+        /// </summary>
+        protected T GetRelatedEntity<T>(EntityColumn relatedColumn, object value) where T : Entity
+        {
+            PersistenceManager pm = PersistenceManager;
+            if (value == null || value is DBNull) return pm.GetNullEntity<T>();
+            Rdb.RdbQuery query = new Rdb.RdbQuery(typeof(T));
+            query.AddClause(relatedColumn, EntityQueryOp.EQ, value);
+            return pm.GetEntity<T>(query, QueryStrategy.Normal);
+        }
+
+        internal object KeyValue
+        {
+            get
+            {
+                EntityColumn key = ((EntityTable)Table).KeyColumn;
+                if (RowState == DataRowState.Deleted) return this[key.ColumnName, DataRowVersion.Original];
+                return this[key.ColumnName];
+            }
+        }
+    }
+
+    /// <summary>
+    /// Cache table of one entity type: its rows are instances of that type.
+    /// </summary>
+    internal class EntityTable : DataTable
+    {
+        private static readonly Dictionary<Type, List<EntityColumn>> sColumns = new Dictionary<Type, List<EntityColumn>>();
+        private readonly Type mRowType;
+        private Entity mNullEntity;
+
+        internal EntityTable(PersistenceManager manager, Type rowType) : base(rowType.Name)
+        {
+            Manager = manager;
+            mRowType = rowType;
+            EntityColumns = GetEntityColumns(rowType);
+            foreach (EntityColumn column in EntityColumns)
+            {
+                Columns.Add(column.ColumnName, column.StorageType);
+                if (column.IsPrimaryKey) KeyColumn = column;
+            }
+            if (KeyColumn == null) throw new InvalidOperationException("Entity type " + rowType.Name + " has no key column.");
+        }
+
+        internal PersistenceManager Manager { get; private set; }
+
+        internal List<EntityColumn> EntityColumns { get; private set; }
+
+        internal EntityColumn KeyColumn { get; private set; }
+
+        internal Entity NullEntity
+        {
+            get
+            {
+                if (mNullEntity == null)
+                {
+                    mNullEntity = (Entity)NewRow();
+                    mNullEntity.mIsNullEntity = true;
+                }
+                return mNullEntity;
+            }
+        }
+
+        protected override Type GetRowType()
+        {
+            return mRowType;
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return (DataRow)Activator.CreateInstance(mRowType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
+                null, new object[] { builder }, null);
+        }
+
+        /// <summary>Static EntityColumn fields of the type and its base classes, base classes first.</summary>
+        internal static List<EntityColumn> GetEntityColumns(Type rowType)
+        {
+            lock (sColumns)
+            {
+                List<EntityColumn> result;
+                if (sColumns.TryGetValue(rowType, out result)) return result;
+                List<Type> chain = new List<Type>();
+                for (Type t = rowType; t != null && t != typeof(Entity); t = t.BaseType) chain.Insert(0, t);
+                result = new List<EntityColumn>();
+                foreach (Type t in chain)
+                {
+                    foreach (FieldInfo field in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        if (field.FieldType != typeof(EntityColumn)) continue;
+                        EntityColumn column = (EntityColumn)field.GetValue(null);
+                        if (column != null && !result.Exists(c => c.ColumnName == column.ColumnName)) result.Add(column);
+                    }
+                }
+                sColumns[rowType] = result;
+                return result;
+            }
+        }
+    }
+
+    /// <summary>Conversions between cache values and SQLite values.</summary>
+    internal static class DbValue
+    {
+        internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
+
+        /// <summary>A value from SQLite (or a DataSet) converted to the cache column's type, or DBNull.</summary>
+        internal static object ToColumn(object value, Type type)
+        {
+            if (value == null || value is DBNull) return DBNull.Value;
+            if (value.GetType() == type) return value;
+            CultureInfo inv = CultureInfo.InvariantCulture;
+            if (type == typeof(string)) return Convert.ToString(value, inv);
+            if (type == typeof(bool))
+            {
+                string s = value as string;
+                if (s != null)
+                {
+                    s = s.Trim();
+                    bool b;
+                    if (bool.TryParse(s, out b)) return b;
+                    return Convert.ToDecimal(s, inv) != 0;
+                }
+                return Convert.ToDecimal(value, inv) != 0;
+            }
+            if (type == typeof(DateTime))
+            {
+                string s = value as string;
+                if (s != null)
+                {
+                    DateTime d;
+                    if (DateTime.TryParseExact(s.Trim(), DateFormat, inv, DateTimeStyles.None, out d)) return d;
+                    return DateTime.Parse(s, inv);
+                }
+                return Convert.ToDateTime(value, inv);
+            }
+            if (type == typeof(long) || type == typeof(int) || type == typeof(short))
+            {
+                // Numbers stored as REAL or text with a fraction round like SQL Server's conversion would fail; keep it simple.
+                decimal d = Convert.ToDecimal(value is string ? ((string)value).Trim() : value, inv);
+                return Convert.ChangeType(decimal.Truncate(d), type, inv);
+            }
+            return Convert.ChangeType(value is string ? ((string)value).Trim() : value, type, inv);
+        }
+
+        /// <summary>A cache or query value as a SQLite parameter value.</summary>
+        internal static object ToDb(object value)
+        {
+            if (value == null || value is DBNull) return DBNull.Value;
+            if (value is bool) return (bool)value ? 1L : 0L;
+            if (value is DateTime) return ((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture);
+            if (value is decimal) return (double)(decimal)value;
+            if (value is int || value is short || value is byte) return Convert.ToInt64(value);
+            if (value is Enum) return Convert.ToInt64(value);
+            return value;
+        }
+    }
+}
