@@ -40,6 +40,14 @@ namespace FranchiseLens
         {
             TraceFns.WriteLineIf(trigger, comment);
         }
+        public static void log_True(string comment)
+        {
+            log(comment, true);
+        }
+        public static void log_ExMessage(Exception ex, string comment)
+        {
+            log(comment + ": " + ex.Message, true);
+        }
         public static void log_General(string comment)
         {
             // Reads the setting directly rather than through General, so General's false fallback

@@ -18,6 +18,7 @@ namespace FranchiseLens.Helper_Classes
 		{
 			if (aResult == "Success") return true;
 			else if(aResult.Contains("Column names in each table must be unique.")) return true;
+			else if(aResult.Contains("duplicate column name")) return true;
 			else return false;
 		}
 
@@ -51,6 +52,8 @@ namespace FranchiseLens.Helper_Classes
 				}
 			}
 
+
+			xMainForm.modelUpdateResult = bFinal;
 
 			//This is the last section. Save the settings and report
 			if (bFinal != bReturn)

@@ -913,7 +913,7 @@ namespace FranchiseLens.InvForms
                 // A SKU already used in the target company makes the new child take a company SKU
                 // instead of the parent's.
                 if (useNewSku)
-                    sku = cInventory.GenerateNewSku_Company(mPersMgr);
+                    sku = cInventory.GenerateNewSku_Company(mPersMgr, bInventory.ItemNum, QueryStrategy.Normal);
 
                 Model.Inventory item = Model.Inventory.Create_Company(mPersMgr, bInventory, vCompany.CompanyCode);
                 item.Sku = sku;
@@ -1069,7 +1069,7 @@ namespace FranchiseLens.InvForms
                     {
                         String oldSku = cString.Trim(bInventory.Sku);
                         Int64 number = cConvert.ToInt64(oldSku);
-                        String newSku = cInventory.GenerateNewSku_Corporate(mPersMgr, number, bInventory.ItemNum);
+                        String newSku = cInventory.GenerateNewSku_Corporate(mPersMgr, number, bInventory.ItemNum, QueryStrategy.Normal);
 
                         if (oldSku != newSku)
                         {

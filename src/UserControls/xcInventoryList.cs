@@ -1,0 +1,344 @@
+using System;
+using System.Collections.Generic;
+using IdeaBlade.Persistence;
+using IdeaBlade.Persistence.Rdb;
+using DevExpress.XtraGrid.Columns;
+using Model;
+using FranchiseLens.Helper_Classes;
+using FranchiseLens.InvForms;
+using FranchiseLens.Settings;
+
+namespace FranchiseLens.UserControls
+{
+    public partial class xcInventoryList : DevExpress.XtraEditors.XtraUserControl
+    {
+        private PersistenceManager mPersMgr = null;
+        private EntityList<Inventory> mInventory = null;
+
+        /// <summary>
+        /// Built on the first Filter click and kept, so the dialog reopens with the last criteria.
+        /// It belongs to mFilterCompanyCode; a change of company drops it.
+        /// </summary>
+        private cInvBuildFilter mFilter = null;
+        private Nullable<long> mFilterCompanyCode = null;
+        /// <summary>
+        /// True once a filter was applied with Use Filter; until then the whole company inventory
+        /// is listed.
+        /// </summary>
+        private bool mFilterUsed = false;
+
+        public xcInventoryList(PersistenceManager pPersMgr)
+        {
+            InitializeComponent();
+            mPersMgr = pPersMgr;
+            mInventory = new EntityList<Inventory>();
+            mInventoryBS.DataSource = mInventory;
+        }
+
+        /// <summary>
+        /// Restores the stored column layout, then loads the items.
+        /// </summary>
+        public void LoadData()
+        {
+            RestoreLayout();
+            LoadInventory();
+        }
+
+        // Populate the inventory of the current company, limited by the filter when one is used
+        private void LoadInventory()
+        {
+            System.DateTime t = DateTime.Now;
+
+            CheckFilterCompany();
+
+            if (cCommonUser.CurrentCompany == null)
+            {
+                mInventory.Clear();
+            }
+            else
+            {
+                RdbQuery q = new RdbQuery(typeof(Inventory));
+                q.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCommonUser.CurrentCompany.CompanyCode);
+
+                if (mFilterUsed && mFilter != null)
+                    AddFilterClauses(q, mFilter);
+
+                mInventory.ReplaceRange(mPersMgr.GetEntities<Inventory>(q, QueryStrategy.Normal));
+            }
+
+            mInventoryGV.RefreshData();
+
+            cDebug.log_General("InventoryList LoadData", t);
+        }
+
+        #region Filter
+
+        /// <summary>
+        /// Adds one clause per checked criterion. A checked department, category or vendor with no
+        /// value picked ("[No Filter]") adds nothing.
+        /// </summary>
+        private static void AddFilterClauses(RdbQuery q, cInvBuildFilter f)
+        {
+            if (f.Sku_Check)
+                q.AddClause(InventoryDataRow.SkuEntityColumn, EntityQueryOp.EQ, cConvert.ToString(f.Sku));
+
+            AddTextClause(q, InventoryDataRow.DescriptionEntityColumn, f.Descrip_Check, f.Descrip, f.Descrip_Type);
+            AddTextClause(q, InventoryDataRow.Description2EntityColumn, f.Descrip2_Check, f.Descrip2, f.Descrip2_Type);
+            AddTextClause(q, InventoryDataRow.Description3EntityColumn, f.Descrip3_Check, f.Descrip3, f.Descrip3_Type);
+            AddTextClause(q, InventoryDataRow.Description4EntityColumn, f.Descrip4_Check, f.Descrip4, f.Descrip4_Type);
+            AddTextClause(q, InventoryDataRow.SizeEntityColumn, f.Size_Check, f.Size, f.Size_Type);
+            AddTextClause(q, InventoryDataRow.AttributeEntityColumn, f.Attribute_Check, f.Attribute, f.Attribute_Type);
+            AddTextClause(q, InventoryDataRow.Attribute2EntityColumn, f.Attribute2_Check, f.Attribute2, f.Attribute2_Type);
+            AddTextClause(q, InventoryDataRow.VendorItemNumEntityColumn, f.VendorItemNum_Check, f.VendorItemNum, f.VendorItemNum_Type);
+
+            if (f.Inactive_Check)
+                q.AddClause(InventoryDataRow.InactiveEntityColumn, EntityQueryOp.EQ, f.Inactive);
+
+            if (f.Department_Check && f.Department != null)
+                q.AddClause(InventoryDataRow.DepartmentCodeEntityColumn, EntityQueryOp.EQ, f.Department.Value);
+
+            if (f.Category_Check && cConvert.ToString(f.Category) != "")
+                q.AddClause(InventoryDataRow.CategoryCodeEntityColumn, EntityQueryOp.EQ, f.Category);
+
+            if (f.Vendor_Check && cConvert.ToString(f.Vendor) != "")
+                q.AddClause(InventoryDataRow.VendorCodeEntityColumn, EntityQueryOp.EQ, f.Vendor);
+        }
+
+        private static void AddTextClause(RdbQuery q, EntityColumn column, bool isChecked, string value, string filterType)
+        {
+            if (isChecked)
+                q.AddClause(column, GetQueryOp(filterType), cConvert.ToString(value));
+        }
+
+        /// <summary>
+        /// Maps a cInvBuildFilterTypes string to the query operator; anything unknown counts as
+        /// Starts With, the filter's default.
+        /// </summary>
+        private static EntityQueryOp GetQueryOp(string filterType)
+        {
+            if (filterType == cInvBuildFilterTypes.typeContains)
+                return EntityQueryOp.Contains;
+            else if (filterType == cInvBuildFilterTypes.typeExact)
+                return EntityQueryOp.EQ;
+            else
+                return EntityQueryOp.StartsWith;
+        }
+
+        /// <summary>
+        /// The filter's department, category and vendor lists belong to one company, so the filter
+        /// is dropped when the current company is another one.
+        /// </summary>
+        private void CheckFilterCompany()
+        {
+            if (mFilter == null) return;
+
+            if (cCommonUser.CurrentCompany == null || mFilterCompanyCode != cCommonUser.CurrentCompany.CompanyCode)
+            {
+                mFilter = null;
+                mFilterCompanyCode = null;
+                mFilterUsed = false;
+            }
+        }
+
+        private void buttonFilter_Click(object sender, EventArgs e)
+        {
+            if (cCommonUser.CurrentCompany == null) return;
+
+            CheckFilterCompany();
+
+            if (mFilter == null)
+            {
+                mFilter = new cInvBuildFilter(mPersMgr);
+                mFilterCompanyCode = cCommonUser.CurrentCompany.CompanyCode;
+            }
+
+            // Cleared first, so closing the dialog with the close box does not count as Use Filter.
+            mFilter.isContinue = false;
+
+            cInvBuildFilter result = xInvBuildFilter.ShowForm(mFilter);
+
+            if (result != null && result.isContinue)
+            {
+                mFilter = result;
+                mFilterUsed = true;
+                LoadInventory();
+            }
+        }
+
+        #endregion
+
+        #region Item Buttons
+
+        /// <summary>
+        /// The item of the focused grid row, or null when the list is empty.
+        /// </summary>
+        private Inventory GetFocusedItem()
+        {
+            if (mInventory == null || mInventory.Count == 0) return null;
+
+            int index = mInventoryGV.GetDataSourceRowIndex(mInventoryGV.FocusedRowHandle);
+            if (index < 0 || index >= mInventory.Count) return null;
+
+            return mInventory[index];
+        }
+
+        private void buttonNew_Click(object sender, EventArgs e)
+        {
+            if (cCommonUser.CurrentCompany == null) return;
+
+            if (xInventoryEdit.ShowForm(mPersMgr, null))
+                LoadInventory();
+        }
+
+        private void buttonEdit_Click(object sender, EventArgs e)
+        {
+            Inventory item = GetFocusedItem();
+            if (item == null) return;
+
+            if (xInventoryEdit.ShowForm(mPersMgr, item))
+                LoadInventory();
+        }
+
+        private void buttonNewSku_Click(object sender, EventArgs e)
+        {
+            Inventory item = GetFocusedItem();
+            if (item == null) return;
+
+            string sku = xNewItemNumPrompt.ShowForm(mPersMgr);
+
+            // The prompt gives "" on Cancel.
+            if (cConvert.ToString(sku) != "")
+            {
+                item.Sku = sku;
+                cPersistenceHelper.SaveChanges(mPersMgr, item);
+                mInventoryGV.RefreshData();
+            }
+        }
+
+        private void buttonQuantities_Click(object sender, EventArgs e)
+        {
+            if (cCommonUser.CurrentCompany == null) return;
+
+            xInvQuantityList.ShowForm(mPersMgr);
+        }
+
+        #endregion
+
+        #region Layout
+
+        /// <summary>
+        /// The columns whose layout is stored, in a fixed order.
+        /// </summary>
+        private GridColumn[] GetLayoutColumns()
+        {
+            return new GridColumn[] {
+                colSku, colDescription, colDepartmentName, colCategoryName,
+                colVendorName, colCost, colPrice, colInactive };
+        }
+
+        /// <summary>
+        /// Stores every column as "FieldName,VisibleIndex,Width,Visible", columns separated by ';',
+        /// in InvSettings.InvListLayout.
+        /// </summary>
+        public void SaveCurrentLayout()
+        {
+            string layout = "";
+
+            foreach (GridColumn col in GetLayoutColumns())
+            {
+                if (layout != "") layout += ";";
+                layout += col.FieldName + "," + col.VisibleIndex.ToString() + "," + col.Width.ToString() + "," + col.Visible.ToString();
+            }
+
+            try
+            {
+                InvSettings.Default.InvListLayout = layout;
+                InvSettings.Default.Save();
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Applies the stored layout; an empty setting keeps the designer layout, and unknown
+        /// field names or malformed parts are skipped.
+        /// </summary>
+        private void RestoreLayout()
+        {
+            string layout = "";
+            try
+            {
+                layout = InvSettings.Default.InvListLayout;
+            }
+            catch { }
+
+            if (string.IsNullOrEmpty(layout)) return;
+
+            List<cColumnLayout> entries = new List<cColumnLayout>();
+
+            foreach (string part in layout.Split(';'))
+            {
+                string[] values = part.Split(',');
+                if (values.Length != 4) continue;
+
+                cColumnLayout entry = new cColumnLayout();
+                entry.FieldName = values[0].Trim();
+                if (!int.TryParse(values[1], out entry.VisibleIndex)) continue;
+                if (!int.TryParse(values[2], out entry.Width)) continue;
+                if (!bool.TryParse(values[3], out entry.Visible)) continue;
+
+                // A visible column needs a position; without one it is treated as hidden.
+                if (entry.VisibleIndex < 0) entry.Visible = false;
+
+                entries.Add(entry);
+            }
+
+            // Hidden columns first, then visible ones by position, so each VisibleIndex set lands
+            // where it was saved.
+            entries.Sort(delegate(cColumnLayout a, cColumnLayout b)
+            {
+                int ia = a.Visible ? a.VisibleIndex : -1;
+                int ib = b.Visible ? b.VisibleIndex : -1;
+                return ia.CompareTo(ib);
+            });
+
+            GridColumn[] columns = GetLayoutColumns();
+
+            foreach (cColumnLayout entry in entries)
+            {
+                GridColumn col = null;
+                foreach (GridColumn c in columns)
+                {
+                    if (c.FieldName == entry.FieldName)
+                    {
+                        col = c;
+                        break;
+                    }
+                }
+                if (col == null) continue;
+
+                if (entry.Width > 0)
+                    col.Width = entry.Width;
+
+                if (entry.Visible)
+                {
+                    col.Visible = true;
+                    col.VisibleIndex = entry.VisibleIndex;
+                }
+                else
+                {
+                    col.Visible = false;
+                }
+            }
+        }
+
+        private class cColumnLayout
+        {
+            public string FieldName;
+            public int VisibleIndex;
+            public int Width;
+            public bool Visible;
+        }
+
+        #endregion
+    }
+}
