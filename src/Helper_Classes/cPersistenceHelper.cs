@@ -70,14 +70,6 @@ namespace FranchiseLens.Helper_Classes
         }
 
         /// <summary>
-        /// With trimSku the SKU is trimmed before the lookup.
-        /// </summary>
-        public static Inventory GetInventory_Single(PersistenceManager pPersMgr, Nullable<Int64> companyCode, string sku, bool trimSku, QueryStrategy queryStrategy)
-        {
-            return GetInventory_Single(pPersMgr, companyCode, trimSku ? cString.Trim(sku) : sku, queryStrategy);
-        }
-
-        /// <summary>
         /// The company's item with the same description as pItem.
         /// </summary>
         public static Inventory GetInventory_Single(PersistenceManager pPersMgr, Nullable<Int64> companyCode, Inventory pItem, QueryStrategy queryStrategy)

@@ -30,6 +30,7 @@ namespace FranchiseLens.InvForms
 
         private static Boolean allowSave;
         private Boolean useNewSku;
+        private Model.Inventory matchedItem;
 
         #region Constructor and Initialization
         public xInventoryEdit(PersistenceManager pPersMgr, Model.Inventory pInventory)
@@ -942,9 +943,8 @@ namespace FranchiseLens.InvForms
             }
             else
             {   // Update existing Item
-                // The existing item is read from the cache by the parent's SKU, so an item matched
-                // only by description and not already cached by that SKU may not be found here.
-                Model.Inventory item = cPersistenceHelper.GetInventory_Single(mPersMgr, vCompany.CompanyCode, bInventory.Sku, true, QueryStrategy.CacheOnly);
+                // The item FindMatchingItem matched, by SKU or by description.
+                Model.Inventory item = matchedItem;
 
                 Model.Departments dept = cDepartment.getCreate_Single(mPersMgr, vCompany.CompanyCode, lookupDepartment.Text);
                 if (!cDepartment.isNullEntity(dept))
@@ -1020,6 +1020,7 @@ namespace FranchiseLens.InvForms
                 item = cPersistenceHelper.GetInventory_Single(mPersMgr, vCompany.CompanyCode, bInventory, QueryStrategy.Normal);
 
             // Return Result
+            matchedItem = item;
             if (item != null)
             {
                 // A matched item is linked to this corporate item here, before the caller updates

@@ -16,7 +16,7 @@ namespace FranchiseLens.UserControls
         private EntityList<Inventory> mInventory = null;
 
         /// <summary>
-        /// Built on the first Filter click and kept, so the dialog reopens with the last criteria.
+        /// Built on the first load and kept, so the dialog reopens with the last criteria.
         /// It belongs to mFilterCompanyCode; a change of company drops it.
         /// </summary>
         private cInvBuildFilter mFilter = null;
@@ -41,7 +41,23 @@ namespace FranchiseLens.UserControls
         public void LoadData()
         {
             RestoreLayout();
+            LoadFilterLists();
             LoadInventory();
+        }
+
+        /// <summary>
+        /// Builds the filter for the current company; its department, category and vendor lists
+        /// also put those rows in the cache, where xInventoryEdit looks them up.
+        /// </summary>
+        private void LoadFilterLists()
+        {
+            CheckFilterCompany();
+
+            if (mFilter == null && cCommonUser.CurrentCompany != null)
+            {
+                mFilter = new cInvBuildFilter(mPersMgr);
+                mFilterCompanyCode = cCommonUser.CurrentCompany.CompanyCode;
+            }
         }
 
         // Populate the inventory of the current company, limited by the filter when one is used
@@ -144,13 +160,7 @@ namespace FranchiseLens.UserControls
         {
             if (cCommonUser.CurrentCompany == null) return;
 
-            CheckFilterCompany();
-
-            if (mFilter == null)
-            {
-                mFilter = new cInvBuildFilter(mPersMgr);
-                mFilterCompanyCode = cCommonUser.CurrentCompany.CompanyCode;
-            }
+            LoadFilterLists();
 
             // Cleared first, so closing the dialog with the close box does not count as Use Filter.
             mFilter.isContinue = false;
