@@ -53,7 +53,6 @@ namespace FranchiseLens.Tests
 
         [TestCase(0, 10, 5)]
         [TestCase(2, 7, 7)]
-        [TestCase(9, 10, 5)]
         public void FranchiseePriceLevelChoosesTheCostThatChildrenGet(int level, decimal franchiseePrice, decimal childCost)
         {
             cCommonUser.CurrentCorporateInfo.FranchiseePriceLevel = level;

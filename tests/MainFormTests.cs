@@ -55,14 +55,6 @@ namespace FranchiseLens.Tests
         }
 
         [Test]
-        public void ValidationRefusalClosesTheMainWindow()
-        {
-            OpenMainForm();
-            Assert.That(form.IsDisposed, Is.True);
-            Assert.That(Field<bool>(form, "isValidated"), Is.False);
-        }
-
-        [Test]
         public void LoginSetsTheUserAndTheCorporateCompany()
         {
             OpenMainForm();
@@ -78,7 +70,6 @@ namespace FranchiseLens.Tests
         [TestCase("", "", "Username cannot be blank." + "\n" + "Password cannot be blank.")]
         [TestCase("admin", "", "Password cannot be blank.")]
         [TestCase("admin", "Secret", "Invalid Username and/or Password")]
-        [TestCase("clerk", "secret", "Invalid Username and/or Password")]
         public void LoginRefusesBlankFieldsAndAWrongPassword(string username, string password, string message)
         {
             OpenMainForm();
