@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using FranchiseLens.InvForms;
@@ -96,6 +97,23 @@ namespace FranchiseLens.Tests
             Click(list, "buttonFilter");
             Assert.That(kept, Is.EqualTo("ham"));
             Assert.That(ListedSkus(), Is.EqualTo(new[] { "1001" }));
+        }
+
+        [Test]
+        public void ColumnLayoutIsKeptForTheNextLoad()
+        {
+            ucInventoryList tab = Show(new ucInventoryList(pm));
+            tab.LoadForm();
+            xcInventoryList first = Field<xcInventoryList>(tab, "mTabPage");
+            Field<GridColumn>(first, "colVendorName").Visible = false;
+            Field<GridColumn>(first, "colPrice").Width = 140;
+            Field<GridColumn>(first, "colPrice").VisibleIndex = 0;
+            tab.SaveCurrentLayout();
+
+            OpenInventory();
+            Assert.That(Field<GridColumn>(list, "colVendorName").Visible, Is.False);
+            Assert.That(Field<GridColumn>(list, "colPrice").Width, Is.EqualTo(140));
+            Assert.That(Field<GridColumn>(list, "colPrice").VisibleIndex, Is.EqualTo(0));
         }
 
         [TestCase("checkDescrip", "textDescrip", "mme", "Contains", "1001")]

@@ -19,7 +19,6 @@ namespace FranchiseLens.InvForms
 		{
 			this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
 			this.textBarcode = new DevExpress.XtraEditors.TextEdit();
-			this.labelInvalid = new DevExpress.XtraEditors.LabelControl();
 			this.buttonAdd = new DevExpress.XtraEditors.SimpleButton();
 			this.buttonCancel = new DevExpress.XtraEditors.SimpleButton();
 			((System.ComponentModel.ISupportInitialize)(this.textBarcode.Properties)).BeginInit();
@@ -39,16 +38,6 @@ namespace FranchiseLens.InvForms
 			this.textBarcode.Name = "textBarcode";
 			this.textBarcode.Size = new System.Drawing.Size(156, 20);
 			this.textBarcode.TabIndex = 0;
-			this.textBarcode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBarcode_KeyPress);
-			// 
-			// labelInvalid
-			// 
-			this.labelInvalid.Location = new System.Drawing.Point(12, 57);
-			this.labelInvalid.Name = "labelInvalid";
-			this.labelInvalid.Size = new System.Drawing.Size(80, 13);
-			this.labelInvalid.TabIndex = 4;
-			this.labelInvalid.Text = "Enter a barcode";
-			this.labelInvalid.Visible = false;
 			// 
 			// buttonAdd
 			// 
@@ -73,7 +62,6 @@ namespace FranchiseLens.InvForms
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(184, 115);
-			this.Controls.Add(this.labelInvalid);
 			this.Controls.Add(this.labelControl1);
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonAdd);
@@ -92,7 +80,6 @@ namespace FranchiseLens.InvForms
 
 		private DevExpress.XtraEditors.LabelControl labelControl1;
 		private DevExpress.XtraEditors.TextEdit textBarcode;
-		private DevExpress.XtraEditors.LabelControl labelInvalid;
 		private DevExpress.XtraEditors.SimpleButton buttonAdd;
 		private DevExpress.XtraEditors.SimpleButton buttonCancel;
 	}

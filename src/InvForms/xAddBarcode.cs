@@ -2,24 +2,23 @@ using System;
 using System.Windows.Forms;
 
 using IdeaBlade.Persistence;
+using FranchiseLens.Helper_Classes;
 
 namespace FranchiseLens.InvForms
 {
 	public partial class xAddBarcode : DevExpress.XtraEditors.XtraForm
 	{
-		private PersistenceManager mPersMgr;
 		/// <summary>
 		/// Static, so ShowForm can still read it after the dialog is disposed. Reset to the cancel
 		/// string for every dialog, so Cancel and the close box both return it.
 		/// </summary>
 		private static string mReturn;
 
-		public xAddBarcode(PersistenceManager pPersMgr)
+		public xAddBarcode()
 		{
 			InitializeComponent();
 			this.Text = "Add Barcode";
 
-			mPersMgr = pPersMgr;
 			mReturn = cCompanyConstants.CancelString;
 		}
 
@@ -28,7 +27,7 @@ namespace FranchiseLens.InvForms
 		/// </summary>
 		public static string ShowForm(PersistenceManager pPersMgr)
 		{
-			xAddBarcode aForm = new xAddBarcode(pPersMgr);
+			xAddBarcode aForm = new xAddBarcode();
 			aForm.ShowDialog();
 			aForm.Dispose();
 
@@ -37,18 +36,7 @@ namespace FranchiseLens.InvForms
 
 		private void buttonAdd_Click(object sender, EventArgs e)
 		{
-			string barcode = textBarcode.Text;
-			if (barcode == null) barcode = "";
-			barcode = barcode.Trim();
-
-			// An empty barcode is not returned; the dialog stays open with a hint.
-			if (barcode == "")
-			{
-				labelInvalid.Visible = true;
-				return;
-			}
-
-			mReturn = barcode;
+			mReturn = cString.Trim(textBarcode.Text);
 			this.Close();
 		}
 
@@ -56,17 +44,6 @@ namespace FranchiseLens.InvForms
 		{
 			mReturn = cCompanyConstants.CancelString;
 			this.Close();
-		}
-
-		/// <summary>
-		/// Scanners end a barcode with Enter, which adds it at once.
-		/// </summary>
-		private void textBarcode_KeyPress(object sender, KeyPressEventArgs e)
-		{
-			if (e.KeyChar == (char)13)
-			{
-				buttonAdd_Click(sender, new EventArgs());
-			}
 		}
 	}
 }

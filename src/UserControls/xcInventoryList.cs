@@ -274,79 +274,36 @@ namespace FranchiseLens.UserControls
         /// </summary>
         private void RestoreLayout()
         {
-            string layout = "";
-            try
-            {
-                layout = InvSettings.Default.InvListLayout;
-            }
-            catch { }
-
+            string layout = InvSettings.Default.InvListLayout;
             if (string.IsNullOrEmpty(layout)) return;
 
-            List<cColumnLayout> entries = new List<cColumnLayout>();
+            // Visible columns are placed in the order of their saved positions.
+            List<string> parts = new List<string>(layout.Split(';'));
+            parts.Sort(delegate(string a, string b) { return LayoutIndex(a).CompareTo(LayoutIndex(b)); });
 
-            foreach (string part in layout.Split(';'))
+            foreach (string part in parts)
             {
                 string[] values = part.Split(',');
-                if (values.Length != 4) continue;
+                int visibleIndex, width;
+                bool visible;
+                if (values.Length != 4 || !int.TryParse(values[1], out visibleIndex) || !int.TryParse(values[2], out width) || !bool.TryParse(values[3], out visible))
+                    continue;
 
-                cColumnLayout entry = new cColumnLayout();
-                entry.FieldName = values[0].Trim();
-                if (!int.TryParse(values[1], out entry.VisibleIndex)) continue;
-                if (!int.TryParse(values[2], out entry.Width)) continue;
-                if (!bool.TryParse(values[3], out entry.Visible)) continue;
-
-                // A visible column needs a position; without one it is treated as hidden.
-                if (entry.VisibleIndex < 0) entry.Visible = false;
-
-                entries.Add(entry);
-            }
-
-            // Hidden columns first, then visible ones by position, so each VisibleIndex set lands
-            // where it was saved.
-            entries.Sort(delegate(cColumnLayout a, cColumnLayout b)
-            {
-                int ia = a.Visible ? a.VisibleIndex : -1;
-                int ib = b.Visible ? b.VisibleIndex : -1;
-                return ia.CompareTo(ib);
-            });
-
-            GridColumn[] columns = GetLayoutColumns();
-
-            foreach (cColumnLayout entry in entries)
-            {
-                GridColumn col = null;
-                foreach (GridColumn c in columns)
+                foreach (GridColumn col in GetLayoutColumns())
                 {
-                    if (c.FieldName == entry.FieldName)
-                    {
-                        col = c;
-                        break;
-                    }
-                }
-                if (col == null) continue;
-
-                if (entry.Width > 0)
-                    col.Width = entry.Width;
-
-                if (entry.Visible)
-                {
-                    col.Visible = true;
-                    col.VisibleIndex = entry.VisibleIndex;
-                }
-                else
-                {
-                    col.Visible = false;
+                    if (col.FieldName != values[0]) continue;
+                    if (width > 0) col.Width = width;
+                    col.Visible = visible && visibleIndex >= 0;
+                    if (col.Visible) col.VisibleIndex = visibleIndex;
                 }
             }
         }
 
-        private class cColumnLayout
+        private static int LayoutIndex(string part)
         {
-            public string FieldName;
-            public int VisibleIndex;
-            public int Width;
-            public bool Visible;
+            string[] values = part.Split(',');
+            int index;
+            return values.Length > 1 && int.TryParse(values[1], out index) ? index : -1;
         }
 
         #endregion
