@@ -11,7 +11,6 @@ namespace Model
         public static readonly EntityColumn IdEntityColumn = new EntityColumn("Id", typeof(long), true);
         public static readonly EntityColumn CompanyCodeEntityColumn = new EntityColumn("CompanyCode", typeof(long?), false);
         public static readonly EntityColumn StoreNumEntityColumn = new EntityColumn("StoreNum", typeof(string), false);
-        public static readonly EntityColumn NameEntityColumn = new EntityColumn("Name", typeof(string), false);
 
         protected CompanyLocationDataRow(DataRowBuilder rowBuilder) : base(rowBuilder)
         {
@@ -20,7 +19,6 @@ namespace Model
         public long Id { get { return GetColumnValue<long>(IdEntityColumn); } set { SetColumnValue(IdEntityColumn, value); } }
         public long? CompanyCode { get { return GetColumnValue<long?>(CompanyCodeEntityColumn); } set { SetColumnValue(CompanyCodeEntityColumn, value); } }
         public string StoreNum { get { return GetColumnValue<string>(StoreNumEntityColumn); } set { SetColumnValue(StoreNumEntityColumn, value); } }
-        public string Name { get { return GetColumnValue<string>(NameEntityColumn); } set { SetColumnValue(NameEntityColumn, value); } }
     }
 
     public class CompanyLocation : CompanyLocationDataRow

@@ -14,7 +14,6 @@ namespace Model
         public static readonly EntityColumn VendorCodeEntityColumn = new EntityColumn("VendorCode", typeof(string), false);
         public static readonly EntityColumn VendorItemNumEntityColumn = new EntityColumn("VendorItemNum", typeof(string), false);
         public static readonly EntityColumn VendorItemNameEntityColumn = new EntityColumn("VendorItemName", typeof(string), false);
-        public static readonly EntityColumn CostEntityColumn = new EntityColumn("Cost", typeof(decimal?), false);
 
         protected InvVendDataRow(DataRowBuilder rowBuilder) : base(rowBuilder)
         {
@@ -26,7 +25,6 @@ namespace Model
         public string VendorCode { get { return GetColumnValue<string>(VendorCodeEntityColumn); } set { SetColumnValue(VendorCodeEntityColumn, value); } }
         public string VendorItemNum { get { return GetColumnValue<string>(VendorItemNumEntityColumn); } set { SetColumnValue(VendorItemNumEntityColumn, value); } }
         public string VendorItemName { get { return GetColumnValue<string>(VendorItemNameEntityColumn); } set { SetColumnValue(VendorItemNameEntityColumn, value); } }
-        public decimal? Cost { get { return GetColumnValue<decimal?>(CostEntityColumn); } set { SetColumnValue(CostEntityColumn, value); } }
     }
 
     public class InvVend : InvVendDataRow

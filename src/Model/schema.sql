@@ -1,4 +1,4 @@
--- SQLite schema of the Model entities (namespace Model). One table per entity, the columns of the contract.
+-- SQLite schema of the Model entities (namespace Model). One table per entity, with the columns the program and its tests use.
 -- CorporateInfo.RemoteBaseUrl is not here: a change script adds it (ALTER TABLE CorporateInfo ADD COLUMN RemoteBaseUrl TEXT).
 
 CREATE TABLE CorporateInfo
@@ -19,9 +19,7 @@ CREATE TABLE CorporateUser
 
 CREATE TABLE CorporateWkst
 (
-    Id INTEGER PRIMARY KEY,
-    CorporateId INTEGER,
-    Name TEXT
+    Id INTEGER PRIMARY KEY
 );
 
 CREATE TABLE CompanyInfo
@@ -38,8 +36,7 @@ CREATE TABLE CompanyLocation
 (
     Id INTEGER PRIMARY KEY,
     CompanyCode INTEGER,
-    StoreNum TEXT,
-    Name TEXT
+    StoreNum TEXT
 );
 
 CREATE TABLE InvGroup
@@ -184,8 +181,7 @@ CREATE TABLE InvVend
     ItemNum INTEGER,
     VendorCode TEXT,
     VendorItemNum TEXT,
-    VendorItemName TEXT,
-    Cost NUMERIC
+    VendorItemName TEXT
 );
 
 CREATE TABLE InvStoreQuantity

@@ -3,7 +3,6 @@
 // controls share. Appearance settings are kept as plain properties; only Font and the horizontal text
 // alignment of labels are passed on to the Windows Forms control.
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -11,31 +10,39 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { Default, False }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Far }
 
-    public enum WordWrap { Default, Wrap, NoWrap }
+    /// <summary>Kept only.</summary>
+    public enum WordWrap { Wrap }
 
     public class AppearanceOptions
     {
-        public bool UseFont { get; set; }
+        /// <summary>Kept only.</summary>
         public bool UseTextOptions { get; set; }
     }
 
     public class TextOptions
     {
-        private readonly AppearanceObject owner;
-        private HorzAlignment hAlignment = HorzAlignment.Default;
+        private readonly Control owner;
+        private HorzAlignment hAlignment;
 
-        internal TextOptions(AppearanceObject owner) { this.owner = owner; }
+        internal TextOptions(Control owner) { this.owner = owner; }
 
+        /// <summary>Far right-aligns the text of a label.</summary>
         public HorzAlignment HAlignment
         {
             get { return hAlignment; }
-            set { hAlignment = value; owner.Apply(); }
+            set
+            {
+                hAlignment = value;
+                Label label = owner as Label;
+                if (label != null) label.TextAlign = value == HorzAlignment.Far ? ContentAlignment.TopRight : ContentAlignment.TopLeft;
+            }
         }
 
+        /// <summary>Kept only.</summary>
         public WordWrap WordWrap { get; set; }
     }
 
@@ -43,83 +50,31 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         private readonly Control owner;
-        private Font font;
-
-        public AppearanceObject() : this(null) { }
 
         internal AppearanceObject(Control owner)
         {
             this.owner = owner;
             Options = new AppearanceOptions();
-            TextOptions = new TextOptions(this);
+            TextOptions = new TextOptions(owner);
         }
 
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
 
+        /// <summary>The control's font.</summary>
         public Font Font
         {
-            get { return font ?? (owner != null ? owner.Font : Control.DefaultFont); }
-            set { font = value; Options.UseFont = value != null; Apply(); }
-        }
-
-        internal void Apply()
-        {
-            if (owner == null) return;
-            if (font != null) owner.Font = font;
-            Label label = owner as Label;
-            if (label != null)
-            {
-                switch (TextOptions.HAlignment)
-                {
-                    case HorzAlignment.Far: label.TextAlign = ContentAlignment.TopRight; break;
-                    case HorzAlignment.Center: label.TextAlign = ContentAlignment.TopCenter; break;
-                    default: label.TextAlign = ContentAlignment.TopLeft; break;
-                }
-            }
+            get { return owner.Font; }
+            set { owner.Font = value; }
         }
     }
 
-    /// <summary>Shared helpers: reading the rows of a data source and values through dotted property paths.</summary>
+    /// <summary>Shared helpers: reading and writing values through dotted property paths, key comparison, captions.</summary>
     internal static class DataHelper
     {
-        /// <summary>The list behind a data source (a BindingSource, an IListSource or an IList); null if none.</summary>
-        public static IList GetList(object dataSource)
-        {
-            if (dataSource == null || dataSource is Type) return null;
-            IListSource source = dataSource as IListSource;
-            if (source != null && !(dataSource is IList)) return source.GetList();
-            IList list = dataSource as IList;
-            if (list != null) return list;
-            IEnumerable items = dataSource as IEnumerable;
-            if (items != null && !(dataSource is string))
-            {
-                ArrayList copy = new ArrayList();
-                foreach (object o in items) copy.Add(o);
-                return copy;
-            }
-            return null;
-        }
-
-        /// <summary>The object that raises ListChanged for a data source, if any.</summary>
-        public static IBindingList GetBindingList(object dataSource)
-        {
-            IBindingList bl = dataSource as IBindingList;
-            if (bl != null) return bl;
-            IListSource source = dataSource as IListSource;
-            if (source != null)
-            {
-                try { return source.GetList() as IBindingList; }
-                catch { return null; }
-            }
-            return null;
-        }
-
         /// <summary>Reads a value through a dotted path such as "Vendor.Company"; a null on the way gives null.</summary>
         public static object GetValue(object row, string path)
         {
-            if (row == null) return null;
-            if (string.IsNullOrEmpty(path)) return row;
             object current = row;
             foreach (string part in path.Split('.'))
             {
@@ -131,43 +86,18 @@ namespace DevExpress.Utils
             return current is DBNull ? null : current;
         }
 
-        /// <summary>The declared type at the end of a dotted path for a row type; null if unknown.</summary>
-        public static Type GetPathType(Type rowType, string path)
+        /// <summary>Writes a value to a property of the row, converted to the property type. False if it cannot.</summary>
+        public static bool SetValue(object row, string name, object value)
         {
-            if (rowType == null || string.IsNullOrEmpty(path)) return null;
-            Type current = rowType;
-            foreach (string part in path.Split('.'))
-            {
-                PropertyDescriptor pd = TypeDescriptor.GetProperties(current)[part];
-                if (pd == null) return null;
-                current = pd.PropertyType;
-            }
-            return current;
-        }
-
-        /// <summary>Writes a value through a dotted path, converted to the property type. False if it cannot.</summary>
-        public static bool SetValue(object row, string path, object value)
-        {
-            if (row == null || string.IsNullOrEmpty(path)) return false;
-            string[] parts = path.Split('.');
-            object current = row;
-            for (int i = 0; i < parts.Length - 1; i++)
-            {
-                PropertyDescriptor step = TypeDescriptor.GetProperties(current)[parts[i]];
-                if (step == null) return false;
-                current = step.GetValue(current);
-                if (current == null) return false;
-            }
-            PropertyDescriptor pd = TypeDescriptor.GetProperties(current)[parts[parts.Length - 1]];
+            PropertyDescriptor pd = TypeDescriptor.GetProperties(row)[name];
             if (pd == null || pd.IsReadOnly) return false;
-            pd.SetValue(current, ConvertTo(value, pd.PropertyType));
+            pd.SetValue(row, ConvertTo(value, pd.PropertyType));
             return true;
         }
 
         /// <summary>Converts a value to a type, treating null, DBNull and "" as null for nullable and reference types.</summary>
-        public static object ConvertTo(object value, Type type)
+        private static object ConvertTo(object value, Type type)
         {
-            if (type == null || type == typeof(object)) return value;
             Type underlying = Nullable.GetUnderlyingType(type);
             bool nullable = underlying != null || !type.IsValueType;
             Type target = underlying ?? type;
@@ -177,15 +107,8 @@ namespace DevExpress.Utils
                 return Activator.CreateInstance(type);
             }
             if (target.IsInstanceOfType(value)) return value;
-            if (target.IsEnum)
-            {
-                if (value is string) return Enum.Parse(target, (string)value, true);
-                return Enum.ToObject(target, value);
-            }
             if (target == typeof(string)) return Convert.ToString(value, CultureInfo.CurrentCulture);
-            TypeConverter converter = TypeDescriptor.GetConverter(target);
-            if (value is string && converter != null && converter.CanConvertFrom(typeof(string)))
-                return converter.ConvertFrom(null, CultureInfo.CurrentCulture, value);
+            if (value is string) return TypeDescriptor.GetConverter(target).ConvertFrom(null, CultureInfo.CurrentCulture, value);
             return Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
         }
 

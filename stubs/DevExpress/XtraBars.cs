@@ -1,25 +1,26 @@
-// Stand-in for DevExpress XtraBars: the BarManager shows each Bar as a Windows Forms ToolStrip in the bar
-// dock control on the matching side of its Form (or on the Form itself), with one button per linked item
-// showing Caption and LargeGlyph. A button raises the item's ItemClick; BarItem.Enabled and Caption changes
-// update the buttons. Items with an ItemShortcut raise ItemClick on those keys while their form is active
-// (through the form's key preview). BarItem.PerformClick() raises ItemClick from code (tests), like a click.
+// Stand-in for DevExpress XtraBars: the BarManager shows each Bar as a Windows Forms ToolStrip in the top bar
+// dock control of its Form (or on the Form itself), with one button per linked item showing Caption and
+// LargeGlyph. A button raises the item's ItemClick; BarItem.Enabled changes update the buttons. Items with an
+// ItemShortcut raise ItemClick on those keys while their form is active (through the form's key preview).
+// BarItem.PerformClick() raises ItemClick from code (tests), like a click. The bars are built at EndInit,
+// after the designer has set everything.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemLinkAlignment { Left, Right }
 
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { Top }
 
-    [Flags]
-    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
+    /// <summary>Kept only.</summary>
+    public enum BarCanDockStyle { Top }
 
-    public enum BarAutoPopupMode { Default, All, OnlyMenu, None }
+    /// <summary>Kept only.</summary>
+    public enum BarAutoPopupMode { OnlyMenu }
 
     /// <summary>A keyboard shortcut of a bar item.</summary>
     public class BarShortcut
@@ -30,18 +31,11 @@ namespace DevExpress.XtraBars
         }
 
         public Keys Key { get; private set; }
-
-        public bool IsExist { get { return Key != Keys.None; } }
     }
 
+    /// <summary>Arguments of ItemClick; the program reads none of them.</summary>
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        public BarItem Item { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -49,89 +43,57 @@ namespace DevExpress.XtraBars
     public class BarItem : Component
     {
         private readonly List<ToolStripItem> buttons = new List<ToolStripItem>();
-        private string caption = "";
         private bool enabled = true;
-        private Image largeGlyph;
-        private BarItemLinkAlignment alignment = BarItemLinkAlignment.Default;
 
         public event ItemClickEventHandler ItemClick;
 
         public string Name { get; set; }
 
+        /// <summary>Kept only.</summary>
         public int Id { get; set; }
-
-        public BarManager Manager { get; internal set; }
 
         public BarShortcut ItemShortcut { get; set; }
 
-        public string Caption
-        {
-            get { return caption; }
-            set { caption = value ?? ""; UpdateButtons(); }
-        }
+        public string Caption { get; set; }
 
         /// <summary>False disables the item's buttons, its shortcut and PerformClick.</summary>
         public bool Enabled
         {
             get { return enabled; }
-            set { enabled = value; UpdateButtons(); }
-        }
-
-        public Image LargeGlyph
-        {
-            get { return largeGlyph; }
-            set { largeGlyph = value; UpdateButtons(); }
-        }
-
-        /// <summary>Right puts the item's button at the right end of the bar.</summary>
-        public BarItemLinkAlignment Alignment
-        {
-            get { return alignment; }
             set
             {
-                alignment = value;
-                if (Manager != null) Manager.Rebuild();
-                else UpdateButtons();
+                enabled = value;
+                foreach (ToolStripItem button in buttons) button.Enabled = value;
             }
         }
+
+        public Image LargeGlyph { get; set; }
+
+        /// <summary>Right puts the item's button at the right end of the bar.</summary>
+        public BarItemLinkAlignment Alignment { get; set; }
 
         /// <summary>Raises ItemClick as a click on the item's button does; does nothing while the item is disabled.</summary>
         public void PerformClick()
         {
             if (!enabled) return;
             ItemClickEventHandler handler = ItemClick;
-            if (handler != null) handler(this, new ItemClickEventArgs(this));
+            if (handler != null) handler(this, new ItemClickEventArgs());
         }
 
         internal ToolStripItem CreateButton()
         {
             ToolStripButton button = new ToolStripButton();
             button.Click += (s, e) => PerformClick();
-            buttons.Add(button);
-            UpdateButton(button);
-            return button;
-        }
-
-        internal void ClearButtons()
-        {
-            buttons.Clear();
-        }
-
-        private void UpdateButtons()
-        {
-            foreach (ToolStripItem button in buttons) UpdateButton(button);
-        }
-
-        private void UpdateButton(ToolStripItem button)
-        {
-            button.Text = caption;
+            button.Text = Caption;
             button.Enabled = enabled;
-            button.Image = largeGlyph;
+            button.Image = LargeGlyph;
             button.ImageScaling = ToolStripItemImageScaling.None;
             button.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-            button.TextImageRelation = largeGlyph != null ? TextImageRelation.ImageAboveText : TextImageRelation.Overlay;
-            button.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
-            if (largeGlyph == null && this is BarLargeButtonItem) button.Padding = new Padding(6, 12, 6, 12);
+            button.TextImageRelation = LargeGlyph != null ? TextImageRelation.ImageAboveText : TextImageRelation.Overlay;
+            button.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            if (LargeGlyph == null && this is BarLargeButtonItem) button.Padding = new Padding(6, 12, 6, 12);
+            buttons.Add(button);
+            return button;
         }
     }
 
@@ -154,30 +116,7 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; private set; }
     }
 
-    public class LinksInfo : Collection<LinkPersistInfo>
-    {
-        private readonly Bar bar;
-
-        internal LinksInfo(Bar bar) { this.bar = bar; }
-
-        public void AddRange(LinkPersistInfo[] links)
-        {
-            foreach (LinkPersistInfo link in links) Add(link);
-        }
-
-        protected override void InsertItem(int index, LinkPersistInfo item)
-        {
-            base.InsertItem(index, item);
-            bar.OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            bar.OnChanged();
-        }
-    }
-
+    /// <summary>Kept only.</summary>
     public class BarOptions
     {
         public bool AllowQuickCustomization { get; set; }
@@ -190,38 +129,29 @@ namespace DevExpress.XtraBars
 
     public class Bar
     {
-        private BarDockStyle dockStyle = BarDockStyle.Top;
-
         public Bar()
         {
-            LinksPersistInfo = new LinksInfo(this);
+            LinksPersistInfo = new List<LinkPersistInfo>();
             OptionsBar = new BarOptions();
-            CanDockStyle = BarCanDockStyle.All;
         }
 
-        internal BarManager Manager { get; set; }
-
         /// <summary>The items shown on the bar, in order.</summary>
-        public LinksInfo LinksPersistInfo { get; private set; }
+        public List<LinkPersistInfo> LinksPersistInfo { get; private set; }
 
         public BarOptions OptionsBar { get; private set; }
 
+        /// <summary>Kept only.</summary>
         public string BarName { get; set; }
+        /// <summary>Kept only.</summary>
         public string Text { get; set; }
+        /// <summary>Kept only.</summary>
         public BarCanDockStyle CanDockStyle { get; set; }
+        /// <summary>Kept only.</summary>
         public int DockCol { get; set; }
+        /// <summary>Kept only.</summary>
         public int DockRow { get; set; }
-
-        public BarDockStyle DockStyle
-        {
-            get { return dockStyle; }
-            set { dockStyle = value; OnChanged(); }
-        }
-
-        internal void OnChanged()
-        {
-            if (Manager != null) Manager.Rebuild();
-        }
+        /// <summary>Every bar docks at the top.</summary>
+        public BarDockStyle DockStyle { get; set; }
     }
 
     /// <summary>A strip of the form where bars dock; a plain panel here.</summary>
@@ -229,110 +159,42 @@ namespace DevExpress.XtraBars
     {
     }
 
-    public class BarCollection : Collection<Bar>
-    {
-        private readonly BarManager manager;
-
-        internal BarCollection(BarManager manager) { this.manager = manager; }
-
-        public void AddRange(Bar[] bars)
-        {
-            foreach (Bar bar in bars) Add(bar);
-        }
-
-        protected override void InsertItem(int index, Bar item)
-        {
-            base.InsertItem(index, item);
-            item.Manager = manager;
-            manager.Rebuild();
-        }
-    }
-
-    public class BarItems : Collection<BarItem>
-    {
-        private readonly BarManager manager;
-
-        internal BarItems(BarManager manager) { this.manager = manager; }
-
-        public void AddRange(BarItem[] items)
-        {
-            foreach (BarItem item in items) Add(item);
-        }
-
-        protected override void InsertItem(int index, BarItem item)
-        {
-            base.InsertItem(index, item);
-            item.Manager = manager;
-        }
-    }
-
     public class BarManager : Component, ISupportInitialize
     {
-        private readonly BarCollection bars;
-        private readonly BarItems items;
+        private readonly List<Bar> bars = new List<Bar>();
+        private readonly List<BarItem> items = new List<BarItem>();
         private readonly List<BarDockControl> dockControls = new List<BarDockControl>();
-        private readonly List<ToolStrip> strips = new List<ToolStrip>();
-        private Control form;
-        private Form keyForm;
-        private bool initializing;
 
-        public BarManager()
+        public BarManager(IContainer container)
         {
-            bars = new BarCollection(this);
-            items = new BarItems(this);
+            container.Add(this);
         }
 
-        public BarManager(IContainer container) : this()
-        {
-            if (container != null) container.Add(this);
-        }
+        public List<Bar> Bars { get { return bars; } }
 
-        public BarCollection Bars { get { return bars; } }
-
-        public BarItems Items { get { return items; } }
+        /// <summary>The items whose shortcuts work.</summary>
+        public List<BarItem> Items { get { return items; } }
 
         public List<BarDockControl> DockControls { get { return dockControls; } }
 
-        /// <summary>The form (or control) the bars are shown on.</summary>
-        public Control Form
-        {
-            get { return form; }
-            set
-            {
-                form = value;
-                Rebuild();
-            }
-        }
+        /// <summary>The form the bars are shown on.</summary>
+        public Form Form { get; set; }
 
+        /// <summary>Kept only.</summary>
         public Bar MainMenu { get; set; }
 
+        /// <summary>Kept only.</summary>
         public bool AllowCustomization { get; set; }
+        /// <summary>Kept only.</summary>
         public bool AllowQuickCustomization { get; set; }
+        /// <summary>Kept only.</summary>
         public int MaxItemId { get; set; }
 
-        public void BeginInit() { initializing = true; }
+        public void BeginInit() { }
 
+        /// <summary>Shows the bars: one ToolStrip per bar, one button per link; hooks the shortcuts.</summary>
         public void EndInit()
         {
-            initializing = false;
-            Rebuild();
-        }
-
-        /// <summary>Shows the bars again: one ToolStrip per bar, one button per link.</summary>
-        internal void Rebuild()
-        {
-            if (initializing || form == null) return;
-            foreach (ToolStrip strip in strips)
-            {
-                if (strip.Parent != null) strip.Parent.Controls.Remove(strip);
-                strip.Dispose();
-            }
-            strips.Clear();
-            foreach (BarItem item in items) item.ClearButtons();
-            foreach (Bar bar in bars)
-                foreach (LinkPersistInfo link in bar.LinksPersistInfo)
-                    if (link.Item != null) link.Item.ClearButtons();
-
             foreach (Bar bar in bars)
             {
                 ToolStrip strip = new ToolStrip();
@@ -344,66 +206,33 @@ namespace DevExpress.XtraBars
                 List<BarItem> right = new List<BarItem>();
                 foreach (LinkPersistInfo link in bar.LinksPersistInfo)
                 {
-                    if (link.Item == null) continue;
                     if (link.Item.Alignment == BarItemLinkAlignment.Right) right.Insert(0, link.Item);
                     else strip.Items.Add(link.Item.CreateButton());
                 }
                 foreach (BarItem item in right) strip.Items.Add(item.CreateButton());
-                strips.Add(strip);
 
-                DockStyle side = ToDockStyle(bar.DockStyle);
-                BarDockControl host = dockControls.Find(d => d.Dock == side && side != DockStyle.None);
+                BarDockControl host = dockControls.Find(d => d.Dock == System.Windows.Forms.DockStyle.Top);
                 if (host != null)
                 {
-                    strip.Dock = DockStyle.Fill;
+                    strip.Dock = System.Windows.Forms.DockStyle.Fill;
                     host.Controls.Add(strip);
-                    Size preferred = strip.PreferredSize;
-                    if (side == DockStyle.Top || side == DockStyle.Bottom) host.Height = Math.Max(host.Height, preferred.Height);
-                    else host.Width = Math.Max(host.Width, preferred.Width);
+                    host.Height = Math.Max(host.Height, strip.PreferredSize.Height);
                 }
                 else
                 {
-                    strip.Dock = side == DockStyle.None ? DockStyle.Top : side;
-                    form.Controls.Add(strip);
+                    strip.Dock = System.Windows.Forms.DockStyle.Top;
+                    Form.Controls.Add(strip);
                 }
             }
-            HookShortcuts();
-        }
-
-        private static DockStyle ToDockStyle(BarDockStyle style)
-        {
-            switch (style)
-            {
-                case BarDockStyle.Left: return DockStyle.Left;
-                case BarDockStyle.Right: return DockStyle.Right;
-                case BarDockStyle.Bottom: return DockStyle.Bottom;
-                case BarDockStyle.Top: return DockStyle.Top;
-                default: return DockStyle.None;
-            }
-        }
-
-        private void HookShortcuts()
-        {
-            Form target = form as Form ?? form.FindForm();
-            if (target == keyForm) return;
-            if (keyForm != null) keyForm.KeyDown -= OnFormKeyDown;
-            keyForm = target;
-            if (keyForm != null)
-            {
-                keyForm.KeyPreview = true;
-                keyForm.KeyDown += OnFormKeyDown;
-            }
+            Form.KeyPreview = true;
+            Form.KeyDown += OnFormKeyDown;
         }
 
         private void OnFormKeyDown(object sender, KeyEventArgs e)
         {
-            List<BarItem> all = new List<BarItem>(items);
-            foreach (Bar bar in bars)
-                foreach (LinkPersistInfo link in bar.LinksPersistInfo)
-                    if (link.Item != null && !all.Contains(link.Item)) all.Add(link.Item);
-            foreach (BarItem item in all)
+            foreach (BarItem item in items)
             {
-                if (item.ItemShortcut != null && item.ItemShortcut.IsExist && item.ItemShortcut.Key == e.KeyData && item.Enabled)
+                if (item.ItemShortcut != null && item.ItemShortcut.Key == e.KeyData && item.Enabled)
                 {
                     e.Handled = true;
                     e.SuppressKeyPress = true;
@@ -415,11 +244,7 @@ namespace DevExpress.XtraBars
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && keyForm != null)
-            {
-                keyForm.KeyDown -= OnFormKeyDown;
-                keyForm = null;
-            }
+            if (disposing && Form != null) Form.KeyDown -= OnFormKeyDown;
             base.Dispose(disposing);
         }
     }

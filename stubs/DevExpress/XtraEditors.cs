@@ -1,7 +1,7 @@
 // Stand-in for DevExpress XtraEditors: the forms, message box, labels, buttons, panels and editors the
-// program uses, built on plain Windows Forms controls. Each editor keeps Text and EditValue; its Properties
-// object holds the settings the designer files set. XtraMessageBox.AutoAnswer lets unattended runs (tests)
-// answer message boxes without a user.
+// program uses, built on plain Windows Forms controls. The editors keep Text, and EditValue where the program
+// uses it; their Properties objects hold the settings the designer files set. XtraMessageBox.AutoAnswer lets
+// unattended runs (tests) answer message boxes without a user.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,11 +37,6 @@ namespace DevExpress.XtraEditors
             return Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
         }
 
-        public static DialogResult Show(string text, string caption)
-        {
-            return Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
-        }
-
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
             return Show(text, caption, buttons, MessageBoxIcon.None);
@@ -55,7 +50,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None, Vertical }
 
     public class LabelControl : Label
     {
@@ -69,14 +64,14 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
 
-        /// <summary>Default and Horizontal size the label to its text; None and Vertical keep the set size.</summary>
+        /// <summary>Default sizes the label to its text; None and Vertical keep the set size.</summary>
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
             set
             {
                 autoSizeMode = value;
-                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                AutoSize = value == LabelAutoSizeMode.Default;
             }
         }
     }
@@ -104,9 +99,9 @@ namespace DevExpress.XtraEditors
 
     public class ProgressBarControl : ProgressBar
     {
-        private readonly RepositoryItemProgressBar properties = new RepositoryItemProgressBar();
+        private readonly RepositoryItem properties = new RepositoryItem();
 
-        public RepositoryItemProgressBar Properties { get { return properties; } }
+        public RepositoryItem Properties { get { return properties; } }
 
         /// <summary>Kept only; the stand-in shows no context menus.</summary>
         public object MenuManager { get; set; }
@@ -119,7 +114,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Single-line text editor: a TextBox whose EditValue is its Text.</summary>
+    /// <summary>Single-line text editor: a TextBox; Properties.MaxLength and PasswordChar apply to it.</summary>
     public class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties;
@@ -137,13 +132,7 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTextEdit Properties { get { return properties; } }
 
-        public virtual object EditValue
-        {
-            get { return Text; }
-            set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); }
-        }
-
-        protected virtual void ApplyProperties()
+        private void ApplyProperties()
         {
             MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
             PasswordChar = properties.PasswordChar;
@@ -160,13 +149,6 @@ namespace DevExpress.XtraEditors
             ScrollBars = ScrollBars.Vertical;
             WordWrap = true;
         }
-
-        protected override RepositoryItemTextEdit CreateProperties()
-        {
-            return new RepositoryItemMemoEdit();
-        }
-
-        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
     }
 
     /// <summary>
@@ -190,7 +172,7 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
 
-        public override object EditValue
+        public object EditValue
         {
             get { return value.HasValue ? (object)value.Value : null; }
             set
@@ -273,17 +255,11 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Kept only.</summary>
         public string ToolTip { get; set; }
-
-        public object EditValue
-        {
-            get { return Checked; }
-            set { Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value, CultureInfo.CurrentCulture); }
-        }
     }
 
     /// <summary>
-    /// Combo box listing Properties.Items. EditValue is the chosen item, or what was typed or assigned even
-    /// if it is no item. With TextEditStyle DisableTextEditor only items can be picked.
+    /// Combo box listing Properties.Items; only items can be picked (the program's combos all disable the
+    /// text editor). EditValue is the chosen item, or what was assigned even if it is no item; Text is its text.
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
@@ -293,8 +269,7 @@ namespace DevExpress.XtraEditors
 
         public ComboBoxEdit()
         {
-            DropDownStyle = ComboBoxStyle.DropDown;
-            properties.Changed = ApplyProperties;
+            DropDownStyle = ComboBoxStyle.DropDownList;
             properties.Items.Changed = SyncItems;
         }
 
@@ -312,30 +287,8 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get
-            {
-                if (DropDownStyle == ComboBoxStyle.DropDownList && SelectedIndex < 0)
-                    return editValue == null ? "" : Convert.ToString(editValue, CultureInfo.CurrentCulture);
-                return base.Text;
-            }
-            set
-            {
-                editValue = value;
-                ShowEditValue();
-            }
-        }
-
-        private void ApplyProperties()
-        {
-            ComboBoxStyle style = properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            if (DropDownStyle != style)
-            {
-                syncing = true;
-                try { DropDownStyle = style; }
-                finally { syncing = false; }
-                ShowEditValue();
-            }
-            if (style == ComboBoxStyle.DropDown) MaxLength = properties.MaxLength;
+            get { return editValue == null ? "" : Convert.ToString(editValue, CultureInfo.CurrentCulture); }
+            set { EditValue = value; }
         }
 
         private void SyncItems()
@@ -352,22 +305,14 @@ namespace DevExpress.XtraEditors
             ShowEditValue();
         }
 
+        /// <summary>Selects the item equal to EditValue, or none.</summary>
         private void ShowEditValue()
         {
+            int index = -1;
+            for (int i = 0; i < base.Items.Count && index < 0; i++)
+                if (DataHelper.KeysEqual(base.Items[i], editValue)) index = i;
             syncing = true;
-            try
-            {
-                int index = -1;
-                if (editValue != null)
-                {
-                    for (int i = 0; i < base.Items.Count && index < 0; i++)
-                        if (DataHelper.KeysEqual(base.Items[i], editValue)) index = i;
-                }
-                if (SelectedIndex != index) SelectedIndex = index;
-                if (index < 0 && DropDownStyle == ComboBoxStyle.DropDown)
-                    base.Text = editValue == null ? "" : Convert.ToString(editValue, CultureInfo.CurrentCulture);
-                if (DropDownStyle == ComboBoxStyle.DropDownList) Invalidate();
-            }
+            try { if (SelectedIndex != index) SelectedIndex = index; }
             finally { syncing = false; }
         }
 
@@ -375,12 +320,6 @@ namespace DevExpress.XtraEditors
         {
             if (!syncing && SelectedIndex >= 0) editValue = SelectedItem;
             base.OnSelectedIndexChanged(e);
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            if (!syncing && DropDownStyle == ComboBoxStyle.DropDown && SelectedIndex < 0) editValue = base.Text;
-            base.OnTextChanged(e);
         }
     }
 
@@ -406,8 +345,6 @@ namespace DevExpress.XtraEditors
             properties.Changed = OnPropertiesChanged;
         }
 
-        protected override Size DefaultSize { get { return new Size(100, 20); } }
-
         public RepositoryItemLookUpEdit Properties { get { return properties; } }
 
         public object EditValue
@@ -415,11 +352,8 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                if (value is DBNull) value = null;
-                bool changed = !DataHelper.KeysEqual(editValue, value);
-                editValue = value;
+                editValue = value is DBNull ? null : value;
                 Invalidate();
-                if (changed) OnTextChanged(EventArgs.Empty);
             }
         }
 
@@ -431,25 +365,9 @@ namespace DevExpress.XtraEditors
                 object row = FindRow(editValue);
                 return row == null ? "" : DisplayText(row);
             }
-            set
-            {
-                IList rows = Rows;
-                if (rows != null)
-                {
-                    foreach (object row in rows)
-                    {
-                        if (DisplayText(row) == (value ?? ""))
-                        {
-                            EditValue = RowValue(row);
-                            return;
-                        }
-                    }
-                }
-                if (string.IsNullOrEmpty(value)) EditValue = null;
-            }
         }
 
-        private IList Rows { get { return DataHelper.GetList(properties.DataSource); } }
+        private IList Rows { get { return properties.DataSource as IList; } }
 
         private object RowValue(object row)
         {
@@ -480,7 +398,7 @@ namespace DevExpress.XtraEditors
 
         private void OnPropertiesChanged()
         {
-            IBindingList list = DataHelper.GetBindingList(properties.DataSource);
+            IBindingList list = properties.DataSource as IBindingList;
             if (!ReferenceEquals(list, boundList))
             {
                 if (boundList != null) boundList.ListChanged -= OnListChanged;
@@ -561,7 +479,7 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>Opens the list of rows under the editor; choosing one sets EditValue.</summary>
+        /// <summary>Opens the list of rows (their DisplayMember texts) under the editor; choosing one sets EditValue.</summary>
         private void ShowPopup()
         {
             if (popupOpen) return;
@@ -572,7 +490,7 @@ namespace DevExpress.XtraEditors
             list.IntegralHeight = false;
             list.BorderStyle = BorderStyle.None;
             list.Font = Font;
-            foreach (object row in rows) list.Items.Add(PopupText(row));
+            foreach (object row in rows) list.Items.Add(DisplayText(row));
             list.SelectedIndex = FindIndex(editValue);
             list.Size = new Size(Math.Max(Width, 120), Math.Min(rows.Count, 12) * list.ItemHeight + 4);
             list.MouseClick += (s, e) => ChoosePopupRow(rows, list.IndexFromPoint(e.Location));
@@ -623,19 +541,6 @@ namespace DevExpress.XtraEditors
             Focus();
         }
 
-        /// <summary>Text of a row in the list: its Properties.Columns values, or its display text.</summary>
-        private string PopupText(object row)
-        {
-            if (properties.Columns.Count == 0) return DisplayText(row);
-            List<string> parts = new List<string>();
-            foreach (LookUpColumnInfo column in properties.Columns)
-            {
-                object v = DataHelper.GetValue(row, column.FieldName);
-                parts.Add(v == null ? "" : Convert.ToString(v, CultureInfo.CurrentCulture));
-            }
-            return string.Join("    ", parts.ToArray());
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && boundList != null)
@@ -658,36 +563,22 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Combo }
 
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { DisableTextEditor }
 
+    /// <summary>Kept only: every stand-in drop-down editor has its one drop-down button.</summary>
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Combo) { }
-
-        public EditorButton(ButtonPredefines kind)
-        {
-            Kind = kind;
-        }
-
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton>
     {
     }
 
+    /// <summary>Kept only: the drop-down list shows each row's DisplayMember text (the program's one column is always it).</summary>
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo() { }
-
-        public LookUpColumnInfo(string fieldName, string caption)
-        {
-            FieldName = fieldName;
-            Caption = caption;
-        }
-
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
+        public LookUpColumnInfo(string fieldName, string caption) { }
     }
 
     public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
@@ -700,44 +591,13 @@ namespace DevExpress.XtraEditors.Controls
         private readonly List<object> items = new List<object>();
         internal Action Changed;
 
-        public int Count { get { return items.Count; } }
-
-        public object this[int index] { get { return items[index]; } }
-
-        public void Add(object item)
-        {
-            items.Add(item);
-            OnChanged();
-        }
-
         public void AddRange(ICollection collection)
         {
             foreach (object item in collection) items.Add(item);
-            OnChanged();
-        }
-
-        public void Remove(object item)
-        {
-            items.Remove(item);
-            OnChanged();
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-            OnChanged();
-        }
-
-        public bool Contains(object item) { return items.Contains(item); }
-
-        public int IndexOf(object item) { return items.IndexOf(item); }
-
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
-
-        private void OnChanged()
-        {
             if (Changed != null) Changed();
         }
+
+        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 }
 
@@ -775,33 +635,25 @@ namespace DevExpress.XtraEditors.Repository
             set { passwordChar = value; OnChanged(); }
         }
 
+        /// <summary>Kept only.</summary>
         public string NullValuePrompt { get; set; }
+        /// <summary>Kept only.</summary>
         public bool NullValuePromptShowForEmptyValue { get; set; }
-    }
-
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private readonly EditorButtonCollection buttons = new EditorButtonCollection();
-        private TextEditStyles textEditStyle = TextEditStyles.Standard;
 
         /// <summary>Kept only; every stand-in drop-down editor has its one drop-down button.</summary>
         public EditorButtonCollection Buttons { get { return buttons; } }
-
-        public TextEditStyles TextEditStyle
-        {
-            get { return textEditStyle; }
-            set { textEditStyle = value; OnChanged(); }
-        }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private decimal increment = 1m;
 
+        /// <summary>Step of the Up and Down keys.</summary>
         public decimal Increment
         {
             get { return increment; }
@@ -814,6 +666,9 @@ namespace DevExpress.XtraEditors.Repository
         private readonly ComboBoxItemCollection items = new ComboBoxItemCollection();
 
         public ComboBoxItemCollection Items { get { return items; } }
+
+        /// <summary>Kept only: a stand-in ComboBoxEdit never takes typed text.</summary>
+        public TextEditStyles TextEditStyle { get; set; }
     }
 
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
@@ -824,7 +679,7 @@ namespace DevExpress.XtraEditors.Repository
         private string valueMember = "";
         private string nullText = "[EditValue is null]";
 
-        /// <summary>Rows to choose from: a BindingSource, an IListSource or a list.</summary>
+        /// <summary>Rows to choose from: a BindingSource or another list.</summary>
         public object DataSource
         {
             get { return dataSource; }
@@ -850,11 +705,8 @@ namespace DevExpress.XtraEditors.Repository
             set { nullText = value; OnChanged(); }
         }
 
-        /// <summary>Columns shown in the drop-down list.</summary>
+        /// <summary>Kept only (see LookUpColumnInfo).</summary>
         public LookUpColumnInfoCollection Columns { get { return columns; } }
-
-        /// <summary>Kept only.</summary>
-        public bool ShowHeader { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -866,9 +718,5 @@ namespace DevExpress.XtraEditors.Repository
             get { return caption; }
             set { caption = value ?? ""; OnChanged(); }
         }
-    }
-
-    public class RepositoryItemProgressBar : RepositoryItem
-    {
     }
 }

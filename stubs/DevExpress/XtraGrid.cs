@@ -3,8 +3,8 @@
 // VisibleIndex order. Dotted field names ("Vendor.Company") are read through the property path. A cell is
 // edited only where the column's OptionsColumn.AllowEdit is true and ShowingEditor does not cancel; the new
 // value is written to the row object and CellValueChanged is raised. Row handles equal data-source indexes.
-// For tests: FocusedRowHandle is settable, SetRowCellValue writes a value as code does, and EditCellAsUser
-// edits a cell the way a user does.
+// The designer sets DataSource and MainView between BeginInit and EndInit. For tests: FocusedRowHandle is
+// settable, and EditCellAsUser edits a cell the way a user does.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,14 +20,9 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : Control, ISupportInitialize
     {
-        /// <summary>The handle of no row (FocusedRowHandle of an empty grid).</summary>
-        public const int InvalidRowHandle = int.MinValue;
-
         private readonly DataGridView grid;
         private readonly List<BaseView> viewCollection = new List<BaseView>();
-        private object dataSource;
         private BaseView mainView;
-        private bool initializing;
 
         public GridControl()
         {
@@ -47,47 +42,31 @@ namespace DevExpress.XtraGrid
             Controls.Add(grid);
         }
 
-        protected override Size DefaultSize { get { return new Size(400, 200); } }
-
         internal DataGridView Grid { get { return grid; } }
 
-        /// <summary>Rows to show: a BindingSource, an IListSource or a list.</summary>
-        public object DataSource
-        {
-            get { return dataSource; }
-            set
-            {
-                dataSource = value;
-                if (mainView != null && !initializing) mainView.OnDataSourceChanged();
-            }
-        }
+        /// <summary>Rows to show: a BindingSource or another list.</summary>
+        public object DataSource { get; set; }
 
         public BaseView MainView
         {
             get { return mainView; }
             set
             {
-                if (mainView == value) return;
-                if (mainView != null) mainView.Detach();
                 mainView = value;
-                if (mainView != null)
-                {
-                    mainView.Attach(this);
-                    if (!initializing) mainView.OnDataSourceChanged();
-                }
+                mainView.Attach(this);
             }
         }
 
+        /// <summary>Kept only.</summary>
         public List<BaseView> ViewCollection { get { return viewCollection; } }
 
         /// <summary>Kept only.</summary>
         public bool ShowOnlyPredefinedDetails { get; set; }
 
-        public void BeginInit() { initializing = true; }
+        public void BeginInit() { }
 
         public void EndInit()
         {
-            initializing = false;
             if (mainView != null) mainView.OnDataSourceChanged();
         }
     }
@@ -103,11 +82,6 @@ namespace DevExpress.XtraGrid.Columns
         internal OptionsColumn(GridColumn owner)
         {
             this.owner = owner;
-            AllowGroup = DefaultBoolean.Default;
-            AllowMerge = DefaultBoolean.Default;
-            AllowMove = true;
-            AllowShowHide = true;
-            AllowSize = true;
         }
 
         /// <summary>False makes the column read-only for the user.</summary>
@@ -117,10 +91,15 @@ namespace DevExpress.XtraGrid.Columns
             set { allowEdit = value; owner.OnChanged(); }
         }
 
+        /// <summary>Kept only.</summary>
         public DefaultBoolean AllowGroup { get; set; }
+        /// <summary>Kept only.</summary>
         public DefaultBoolean AllowMerge { get; set; }
+        /// <summary>Kept only.</summary>
         public bool AllowMove { get; set; }
+        /// <summary>Kept only.</summary>
         public bool AllowShowHide { get; set; }
+        /// <summary>Kept only.</summary>
         public bool AllowSize { get; set; }
     }
 
@@ -128,7 +107,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         private string caption = "";
         private string fieldName = "";
-        private bool visible;
         private int visibleIndex = -1;
         private int width = 75;
         private int minWidth = 20;
@@ -158,16 +136,14 @@ namespace DevExpress.XtraGrid.Columns
             set { fieldName = value ?? ""; OnChanged(); }
         }
 
+        /// <summary>
+        /// Whether the column is shown (VisibleIndex is not negative). False hides it; the program sets true
+        /// together with a VisibleIndex, which shows it.
+        /// </summary>
         public bool Visible
         {
-            get { return visible; }
-            set
-            {
-                visible = value;
-                if (!value) visibleIndex = -1;
-                else if (visibleIndex < 0) visibleIndex = View != null ? View.NextVisibleIndex() : 0;
-                OnChanged();
-            }
+            get { return visibleIndex >= 0; }
+            set { if (!value) VisibleIndex = -1; }
         }
 
         /// <summary>Position among the visible columns; a negative value hides the column.</summary>
@@ -177,7 +153,6 @@ namespace DevExpress.XtraGrid.Columns
             set
             {
                 visibleIndex = value < 0 ? -1 : value;
-                visible = value >= 0;
                 OnChanged();
             }
         }
@@ -206,8 +181,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             if (View != null) View.OnColumnsChanged();
         }
-
-        public override string ToString() { return HeaderText; }
     }
 
     public class GridColumnCollection : IEnumerable<GridColumn>
@@ -217,42 +190,15 @@ namespace DevExpress.XtraGrid.Columns
 
         internal GridColumnCollection(GridView view) { this.view = view; }
 
-        public int Count { get { return columns.Count; } }
-
-        public GridColumn this[int index] { get { return columns[index]; } }
-
-        /// <summary>The column with this FieldName (or Name); null if none.</summary>
-        public GridColumn this[string fieldName]
-        {
-            get
-            {
-                foreach (GridColumn c in columns) if (c.FieldName == fieldName) return c;
-                foreach (GridColumn c in columns) if (c.Name == fieldName) return c;
-                return null;
-            }
-        }
-
-        public void Add(GridColumn column)
-        {
-            if (column == null || columns.Contains(column)) return;
-            columns.Add(column);
-            column.View = view;
-            view.OnColumnsChanged();
-        }
-
         public void AddRange(GridColumn[] newColumns)
         {
-            foreach (GridColumn c in newColumns) Add(c);
-        }
-
-        public void Remove(GridColumn column)
-        {
-            if (column == null || !columns.Remove(column)) return;
-            column.View = null;
+            foreach (GridColumn c in newColumns)
+            {
+                columns.Add(c);
+                c.View = view;
+            }
             view.OnColumnsChanged();
         }
-
-        public bool Contains(GridColumn column) { return columns.Contains(column); }
 
         public IEnumerator<GridColumn> GetEnumerator() { return columns.GetEnumerator(); }
 
@@ -262,67 +208,30 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
+    /// <summary>Arguments of CellValueChanged; the program reads none of them.</summary>
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            Value = value;
-        }
-
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    public abstract class BaseView : Component, ISupportInitialize
+    /// <summary>A view of a GridControl; GridView is the only one.</summary>
+    public abstract class BaseView : Component
     {
-        private GridControl gridControl;
-
         public string Name { get; set; }
 
-        public GridControl GridControl
-        {
-            get { return gridControl; }
-            set
-            {
-                if (gridControl == value) return;
-                gridControl = value;
-                if (value != null && value.MainView == null) value.MainView = this;
-            }
-        }
+        public GridControl GridControl { get; set; }
 
-        internal void Attach(GridControl grid)
-        {
-            gridControl = grid;
-            OnAttached();
-        }
+        internal abstract void Attach(GridControl grid);
 
-        internal void Detach()
-        {
-            OnDetached();
-        }
-
-        protected virtual void OnAttached() { }
-
-        protected virtual void OnDetached() { }
-
-        internal virtual void OnDataSourceChanged() { RefreshData(); }
-
-        /// <summary>Reads the rows of the data source again and redraws them.</summary>
-        public virtual void RefreshData() { }
-
-        public virtual void BeginInit() { }
-
-        public virtual void EndInit() { }
+        /// <summary>Binds to the grid's data source and shows its rows.</summary>
+        internal abstract void OnDataSourceChanged();
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    /// <summary>Kept only.</summary>
     public class GridOptionsView
     {
         public bool ShowDetailButtons { get; set; }
@@ -330,13 +239,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupedColumns { get; set; }
     }
 
-    public class GridView : BaseView
+    public class GridView : BaseView, ISupportInitialize
     {
+        /// <summary>The handle of no row (FocusedRowHandle of an empty grid).</summary>
+        private const int InvalidRowHandle = int.MinValue;
+
         private readonly GridColumnCollection columns;
         private readonly GridOptionsView optionsView = new GridOptionsView();
         private DataGridView grid;
         private IBindingList boundList;
-        private int focusedRowHandle = GridControl.InvalidRowHandle;
+        private int focusedRowHandle = InvalidRowHandle;
         private GridColumn focusedColumn;
         private bool initializing;
         private bool columnsDirty = true;
@@ -358,16 +270,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raised after a cell value was written to the row.</summary>
         public event CellValueChangedEventHandler CellValueChanged;
 
-        /// <summary>Number of rows shown (the data source's row count).</summary>
-        public int RowCount
-        {
-            get
-            {
-                IList rows = Rows;
-                return rows == null ? 0 : rows.Count;
-            }
-        }
-
         /// <summary>The focused row; setting it moves the focus as a click on that row would.</summary>
         public int FocusedRowHandle
         {
@@ -382,52 +284,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn FocusedColumn
         {
             get { return focusedColumn; }
-            set
-            {
-                focusedColumn = value;
-                SyncCurrentCell();
-            }
         }
 
         public int GetDataSourceRowIndex(int rowHandle)
         {
-            return IsValidRow(rowHandle) ? rowHandle : GridControl.InvalidRowHandle;
-        }
-
-        public object GetRow(int rowHandle)
-        {
-            return IsValidRow(rowHandle) ? Rows[rowHandle] : null;
-        }
-
-        public object GetFocusedRow()
-        {
-            return GetRow(focusedRowHandle);
-        }
-
-        public object GetRowCellValue(int rowHandle, GridColumn column)
-        {
-            return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
-        }
-
-        public object GetRowCellValue(int rowHandle, string fieldName)
-        {
-            return DataHelper.GetValue(GetRow(rowHandle), fieldName);
-        }
-
-        /// <summary>Writes a value to a cell as code does (no AllowEdit or ShowingEditor check) and raises CellValueChanged.</summary>
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
-        {
-            CommitValue(rowHandle, column, value);
-        }
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            CommitValue(rowHandle, columns[fieldName] ?? new GridColumn { FieldName = fieldName }, value);
-        }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            CommitValue(focusedRowHandle, column, value);
+            return IsValidRow(rowHandle) ? rowHandle : InvalidRowHandle;
         }
 
         /// <summary>
@@ -438,13 +299,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EditCellAsUser(int rowHandle, GridColumn column, object value)
         {
             if (!IsValidRow(rowHandle) || column == null) return false;
-            FocusedRowHandle = rowHandle;
-            FocusedColumn = column;
-            if (!CanShowEditor(rowHandle, column)) return false;
+            focusedRowHandle = rowHandle;
+            focusedColumn = column;
+            SyncCurrentCell();
+            if (!CanShowEditor(column)) return false;
             return CommitValue(rowHandle, column, value);
         }
 
-        public override void RefreshData()
+        /// <summary>Reads the rows of the data source again and redraws them.</summary>
+        public void RefreshData()
         {
             if (grid == null || initializing) return;
             if (columnsDirty) BuildColumns();
@@ -461,20 +324,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Invalidate();
         }
 
-        public override void BeginInit() { initializing = true; }
+        public void BeginInit() { initializing = true; }
 
-        public override void EndInit()
+        public void EndInit()
         {
             initializing = false;
             columnsDirty = true;
             RefreshData();
-        }
-
-        internal int NextVisibleIndex()
-        {
-            int next = 0;
-            foreach (GridColumn c in columns) if (c.VisibleIndex >= next) next = c.VisibleIndex + 1;
-            return next;
         }
 
         internal void OnColumnsChanged()
@@ -483,7 +339,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!initializing && grid != null) RefreshData();
         }
 
-        private IList Rows { get { return GridControl == null ? null : DataHelper.GetList(GridControl.DataSource); } }
+        private IList Rows { get { return GridControl == null ? null : GridControl.DataSource as IList; } }
+
+        private int RowCount
+        {
+            get
+            {
+                IList rows = Rows;
+                return rows == null ? 0 : rows.Count;
+            }
+        }
 
         private bool IsValidRow(int rowHandle)
         {
@@ -493,14 +358,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int ClampRow(int rowHandle)
         {
             int count = RowCount;
-            if (count == 0) return GridControl.InvalidRowHandle;
+            if (count == 0) return InvalidRowHandle;
             if (rowHandle < 0) return 0;
             return Math.Min(rowHandle, count - 1);
         }
 
-        protected override void OnAttached()
+        private object GetRow(int rowHandle)
         {
-            grid = GridControl.Grid;
+            return IsValidRow(rowHandle) ? Rows[rowHandle] : null;
+        }
+
+        private object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return DataHelper.GetValue(GetRow(rowHandle), column.FieldName);
+        }
+
+        internal override void Attach(GridControl gridControl)
+        {
+            GridControl = gridControl;
+            grid = gridControl.Grid;
             grid.CellValueNeeded += OnCellValueNeeded;
             grid.CellValuePushed += OnCellValuePushed;
             grid.CellBeginEdit += OnCellBeginEdit;
@@ -510,22 +386,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             columnsDirty = true;
         }
 
-        protected override void OnDetached()
-        {
-            if (grid == null) return;
-            grid.CellValueNeeded -= OnCellValueNeeded;
-            grid.CellValuePushed -= OnCellValuePushed;
-            grid.CellBeginEdit -= OnCellBeginEdit;
-            grid.CurrentCellChanged -= OnCurrentCellChanged;
-            grid.CellMouseClick -= OnCellMouseClick;
-            grid.KeyDown -= OnGridKeyDown;
-            grid = null;
-            BindList(null);
-        }
-
         internal override void OnDataSourceChanged()
         {
-            BindList(GridControl == null ? null : DataHelper.GetBindingList(GridControl.DataSource));
+            BindList(GridControl.DataSource as IBindingList);
             columnsDirty = true;
             RefreshData();
         }
@@ -538,6 +401,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (boundList != null) boundList.ListChanged += OnListChanged;
         }
 
+        /// <summary>A new list (Reset) or new properties may change the column types, so columns are made again.</summary>
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.Reset
@@ -551,35 +415,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         private List<GridColumn> VisibleColumns()
         {
             List<GridColumn> visible = new List<GridColumn>();
-            foreach (GridColumn c in columns) if (c.Visible && c.VisibleIndex >= 0) visible.Add(c);
+            foreach (GridColumn c in columns) if (c.Visible) visible.Add(c);
             List<GridColumn> order = new List<GridColumn>(columns);
             visible.Sort((a, b) => a.VisibleIndex != b.VisibleIndex ? a.VisibleIndex.CompareTo(b.VisibleIndex) : order.IndexOf(a).CompareTo(order.IndexOf(b)));
             return visible;
         }
 
-        private Type ColumnType(string fieldName)
+        /// <summary>Whether a field of the rows is a bool (shown as a check box); dotted paths are not.</summary>
+        private bool IsBoolField(string fieldName)
         {
-            if (GridControl == null || string.IsNullOrEmpty(fieldName)) return null;
-            object source = GridControl.DataSource;
-            try
-            {
-                string first = fieldName.Split('.')[0];
-                PropertyDescriptor pd = ListBindingHelper.GetListItemProperties(source).Find(first, false);
-                if (pd != null)
-                {
-                    if (first.Length == fieldName.Length) return pd.PropertyType;
-                    Type t = DataHelper.GetPathType(pd.PropertyType, fieldName.Substring(first.Length + 1));
-                    if (t != null) return t;
-                }
-            }
-            catch { }
-            IList rows = Rows;
-            if (rows != null && rows.Count > 0)
-            {
-                object v = DataHelper.GetValue(rows[0], fieldName);
-                if (v != null) return v.GetType();
-            }
-            return null;
+            PropertyDescriptor pd = ListBindingHelper.GetListItemProperties(GridControl.DataSource).Find(fieldName, false);
+            return pd != null && (Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType) == typeof(bool);
         }
 
         private void BuildColumns()
@@ -591,17 +437,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.Columns.Clear();
                 foreach (GridColumn c in VisibleColumns())
                 {
-                    Type type = ColumnType(c.FieldName);
-                    Type underlying = type == null ? null : (Nullable.GetUnderlyingType(type) ?? type);
                     DataGridViewColumn dc;
-                    if (underlying == typeof(bool))
-                    {
-                        dc = new DataGridViewCheckBoxColumn();
-                    }
-                    else
-                    {
-                        dc = new DataGridViewTextBoxColumn();
-                    }
+                    if (IsBoolField(c.FieldName)) dc = new DataGridViewCheckBoxColumn();
+                    else dc = new DataGridViewTextBoxColumn();
                     dc.HeaderText = c.HeaderText;
                     dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                     dc.Tag = c;
@@ -623,7 +461,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private int GridColumnIndex(GridColumn column)
         {
-            if (grid == null || column == null) return -1;
             for (int i = 0; i < grid.Columns.Count; i++)
                 if (grid.Columns[i].Tag == column) return i;
             return -1;
@@ -656,7 +493,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             GridColumn column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
-            e.Value = column == null ? null : GetRowCellValue(e.RowIndex, column.FieldName);
+            e.Value = column == null ? null : GetRowCellValue(e.RowIndex, column);
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -664,7 +501,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
             focusedRowHandle = e.RowIndex;
             if (column != null) focusedColumn = column;
-            if (column == null || !CanShowEditor(e.RowIndex, column)) e.Cancel = true;
+            if (column == null || !CanShowEditor(column)) e.Cancel = true;
         }
 
         private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -686,7 +523,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column == null) return false;
             focusedRowHandle = rowIndex;
             focusedColumn = column;
-            if (!CanShowEditor(rowIndex, column)) return true;
+            if (!CanShowEditor(column)) return true;
             object current = GetRowCellValue(rowIndex, column);
             CommitValue(rowIndex, column, !(current is bool && (bool)current));
             return true;
@@ -701,7 +538,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             finally { pushing = false; }
         }
 
-        private bool CanShowEditor(int rowHandle, GridColumn column)
+        private bool CanShowEditor(GridColumn column)
         {
             if (!column.OptionsColumn.AllowEdit) return false;
             CancelEventArgs args = new CancelEventArgs();
@@ -714,7 +551,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool CommitValue(int rowHandle, GridColumn column, object value)
         {
             object row = GetRow(rowHandle);
-            if (row == null || column == null) return false;
+            if (row == null) return false;
             try
             {
                 if (!DataHelper.SetValue(row, column.FieldName, value)) return false;
@@ -723,10 +560,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return false;
             }
-            object stored = DataHelper.GetValue(row, column.FieldName);
             if (grid != null && rowHandle < grid.RowCount) grid.InvalidateRow(rowHandle);
             CellValueChangedEventHandler handler = CellValueChanged;
-            if (handler != null) handler(this, new CellValueChangedEventArgs(rowHandle, column, stored));
+            if (handler != null) handler(this, new CellValueChangedEventArgs());
             return true;
         }
 

@@ -1,9 +1,8 @@
 // Stand-in for DevExpress XtraPivotGrid. It does not aggregate: PivotGridControl lists the rows of its
 // DataSource on a read-only DataGridView, one column per visible PivotGridField (ordered by area: row,
-// column, data, filter; then AreaIndex), headed by Caption, with dotted field names read through the
-// property path; a DateYear group interval shows the year of a date. RefreshData (or a ListChanged of the
-// data source) reads the rows again. For tests, RowCount, GetVisibleFields and GetCellValue read out what
-// is listed.
+// column, data; then AreaIndex), headed by Caption, with dotted field names read through the property path;
+// a DateYear group interval shows the year of a date. RefreshData (or a ListChanged of the data source)
+// reads the rows again. For tests, RowCount, GetVisibleFields and GetCellValue read out what is listed.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,20 +13,18 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraPivotGrid
 {
-    public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea }
+    /// <summary>The areas the program puts fields in, in the order their columns are listed.</summary>
+    public enum PivotArea { RowArea, ColumnArea, DataArea }
 
+    /// <summary>Kept only.</summary>
     [Flags]
-    public enum PivotGridAllowedAreas { RowArea = 1, ColumnArea = 2, FilterArea = 4, DataArea = 8, All = 15 }
+    public enum PivotGridAllowedAreas { RowArea = 1, ColumnArea = 2, FilterArea = 4, DataArea = 8 }
 
     public enum PivotGroupInterval { Default, DateYear }
 
+    /// <summary>Kept only.</summary>
     public class PivotGridFieldOptions
     {
-        public PivotGridFieldOptions()
-        {
-            AllowEdit = true;
-        }
-
         public bool AllowEdit { get; set; }
     }
 
@@ -35,7 +32,7 @@ namespace DevExpress.XtraPivotGrid
     {
         private string fieldName = "";
         private string caption = "";
-        private PivotArea area = PivotArea.FilterArea;
+        private PivotArea area;
         private int areaIndex;
         private bool visible = true;
         private PivotGroupInterval groupInterval = PivotGroupInterval.Default;
@@ -43,7 +40,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridField()
         {
             Options = new PivotGridFieldOptions();
-            AllowedAreas = PivotGridAllowedAreas.All;
         }
 
         internal PivotGridControl Owner { get; set; }
@@ -105,8 +101,6 @@ namespace DevExpress.XtraPivotGrid
         {
             if (Owner != null) Owner.OnFieldsChanged();
         }
-
-        public override string ToString() { return HeaderText; }
     }
 
     public class PivotGridFieldCollection : IEnumerable<PivotGridField>
@@ -116,24 +110,15 @@ namespace DevExpress.XtraPivotGrid
 
         internal PivotGridFieldCollection(PivotGridControl owner) { this.owner = owner; }
 
-        public int Count { get { return fields.Count; } }
-
-        public PivotGridField this[int index] { get { return fields[index]; } }
-
-        public void Add(PivotGridField field)
-        {
-            if (field == null || fields.Contains(field)) return;
-            fields.Add(field);
-            field.Owner = owner;
-            owner.OnFieldsChanged();
-        }
-
         public void AddRange(PivotGridField[] newFields)
         {
-            foreach (PivotGridField f in newFields) Add(f);
+            foreach (PivotGridField f in newFields)
+            {
+                fields.Add(f);
+                f.Owner = owner;
+            }
+            owner.OnFieldsChanged();
         }
-
-        public bool Contains(PivotGridField field) { return fields.Contains(field); }
 
         public IEnumerator<PivotGridField> GetEnumerator() { return fields.GetEnumerator(); }
 
@@ -169,24 +154,18 @@ namespace DevExpress.XtraPivotGrid
             Controls.Add(grid);
         }
 
-        protected override Size DefaultSize { get { return new Size(400, 200); } }
-
         public PivotGridFieldCollection Fields { get { return fields; } }
 
-        /// <summary>Rows to list: a BindingSource, an IListSource or a list.</summary>
+        /// <summary>Rows to list: a BindingSource or another list.</summary>
         public object DataSource
         {
             get { return dataSource; }
             set
             {
                 dataSource = value;
-                IBindingList list = DataHelper.GetBindingList(value);
-                if (!ReferenceEquals(list, boundList))
-                {
-                    if (boundList != null) boundList.ListChanged -= OnListChanged;
-                    boundList = list;
-                    if (boundList != null) boundList.ListChanged += OnListChanged;
-                }
+                if (boundList != null) boundList.ListChanged -= OnListChanged;
+                boundList = value as IBindingList;
+                if (boundList != null) boundList.ListChanged += OnListChanged;
                 RefreshData();
             }
         }
@@ -196,7 +175,7 @@ namespace DevExpress.XtraPivotGrid
         {
             get
             {
-                IList rows = DataHelper.GetList(dataSource);
+                IList rows = dataSource as IList;
                 return rows == null ? 0 : rows.Count;
             }
         }
@@ -209,7 +188,7 @@ namespace DevExpress.XtraPivotGrid
             List<PivotGridField> order = new List<PivotGridField>(fields);
             visible.Sort((a, b) =>
             {
-                int c = AreaOrder(a.Area).CompareTo(AreaOrder(b.Area));
+                int c = a.Area.CompareTo(b.Area);
                 if (c == 0) c = a.AreaIndex.CompareTo(b.AreaIndex);
                 if (c == 0) c = order.IndexOf(a).CompareTo(order.IndexOf(b));
                 return c;
@@ -220,7 +199,7 @@ namespace DevExpress.XtraPivotGrid
         /// <summary>The value listed for a field in a row (the year for a DateYear group interval).</summary>
         public object GetCellValue(int rowIndex, PivotGridField field)
         {
-            IList rows = DataHelper.GetList(dataSource);
+            IList rows = dataSource as IList;
             if (field == null || rows == null || rowIndex < 0 || rowIndex >= rows.Count) return null;
             object value = DataHelper.GetValue(rows[rowIndex], field.FieldName);
             if (field.GroupInterval == PivotGroupInterval.DateYear && value is DateTime) return ((DateTime)value).Year;
@@ -254,17 +233,6 @@ namespace DevExpress.XtraPivotGrid
         {
             fieldsDirty = true;
             if (!initializing) RefreshData();
-        }
-
-        private static int AreaOrder(PivotArea area)
-        {
-            switch (area)
-            {
-                case PivotArea.RowArea: return 0;
-                case PivotArea.ColumnArea: return 1;
-                case PivotArea.DataArea: return 2;
-                default: return 3;
-            }
         }
 
         private void BuildColumns()

@@ -11,9 +11,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+    public enum TabHeaderLocation { Top, Bottom }
 
-    public enum TabOrientation { Default, Horizontal, Vertical }
+    /// <summary>Kept only.</summary>
+    public enum TabOrientation { Horizontal }
 
     public class TabPageChangedEventArgs : EventArgs
     {
@@ -56,12 +57,6 @@ namespace DevExpress.XtraTab
                 if (TabControl != null) TabControl.OnPageVisibleChanged(this);
             }
         }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (TabControl != null) TabControl.InvalidateHeader();
-        }
     }
 
     public class XtraTabPageCollection : IEnumerable<XtraTabPage>
@@ -71,13 +66,9 @@ namespace DevExpress.XtraTab
 
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
 
-        public int Count { get { return pages.Count; } }
-
-        public XtraTabPage this[int index] { get { return pages[index]; } }
-
+        /// <summary>Adds a page; the first visible page added is selected.</summary>
         public void Add(XtraTabPage page)
         {
-            if (page == null || pages.Contains(page)) return;
             pages.Add(page);
             owner.OnPageAdded(page);
         }
@@ -87,15 +78,7 @@ namespace DevExpress.XtraTab
             foreach (XtraTabPage page in newPages) Add(page);
         }
 
-        public void Remove(XtraTabPage page)
-        {
-            if (page == null || !pages.Remove(page)) return;
-            owner.OnPageRemoved(page);
-        }
-
         public bool Contains(XtraTabPage page) { return pages.Contains(page); }
-
-        public int IndexOf(XtraTabPage page) { return pages.IndexOf(page); }
 
         public IEnumerator<XtraTabPage> GetEnumerator() { return pages.GetEnumerator(); }
 
@@ -164,8 +147,6 @@ namespace DevExpress.XtraTab
             e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
         }
 
-        protected override Size DefaultSize { get { return new Size(300, 300); } }
-
         public XtraTabPageCollection TabPages { get { return pages; } }
 
         public event TabPageChangingEventHandler SelectedPageChanging;
@@ -181,14 +162,7 @@ namespace DevExpress.XtraTab
             get { return selected; }
             set
             {
-                if (value == selected) return;
-                if (value == null || !pages.Contains(value) || selected == null || !pages.Contains(selected))
-                {
-                    selected = value;
-                    UpdatePages();
-                    return;
-                }
-                ChangePage(value);
+                if (value != selected && pages.Contains(value)) ChangePage(value);
             }
         }
 
@@ -221,18 +195,17 @@ namespace DevExpress.XtraTab
 
         public void EndInit() { UpdatePages(); }
 
-        private bool ChangePage(XtraTabPage page)
+        private void ChangePage(XtraTabPage page)
         {
             XtraTabPage prev = selected;
             TabPageChangingEventArgs changing = new TabPageChangingEventArgs(prev, page);
             TabPageChangingEventHandler changingHandler = SelectedPageChanging;
             if (changingHandler != null) changingHandler(this, changing);
-            if (changing.Cancel) return false;
+            if (changing.Cancel) return;
             selected = page;
             UpdatePages();
             TabPageChangedEventHandler changedHandler = SelectedPageChanged;
             if (changedHandler != null) changedHandler(this, new TabPageChangedEventArgs(prev, page));
-            return true;
         }
 
         internal IEnumerable<XtraTabPage> HeaderPages
@@ -254,29 +227,21 @@ namespace DevExpress.XtraTab
             UpdatePages();
         }
 
-        internal void OnPageRemoved(XtraTabPage page)
-        {
-            page.TabControl = null;
-            Controls.Remove(page);
-            if (selected == page) selected = FirstVisiblePage(null);
-            UpdatePages();
-        }
-
+        /// <summary>A hidden page loses its header; if it was selected, the first visible page is selected.</summary>
         internal void OnPageVisibleChanged(XtraTabPage page)
         {
             if (!page.PageVisible && page == selected)
             {
-                XtraTabPage other = FirstVisiblePage(page);
-                if (other != null) ChangePage(other);
+                foreach (XtraTabPage other in pages)
+                {
+                    if (other.PageVisible)
+                    {
+                        ChangePage(other);
+                        break;
+                    }
+                }
             }
             UpdatePages();
-        }
-
-        private XtraTabPage FirstVisiblePage(XtraTabPage except)
-        {
-            foreach (XtraTabPage p in pages)
-                if (p != except && p.PageVisible) return p;
-            return null;
         }
 
         private void UpdatePages()
@@ -286,11 +251,6 @@ namespace DevExpress.XtraTab
                 bool show = page == selected;
                 if (page.Visible != show) page.Visible = show;
             }
-            InvalidateHeader();
-        }
-
-        internal void InvalidateHeader()
-        {
             header.Invalidate();
         }
 

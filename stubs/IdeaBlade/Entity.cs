@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 
 namespace IdeaBlade.Persistence
@@ -30,11 +31,6 @@ namespace IdeaBlade.Persistence
         internal Type StorageType
         {
             get { return Nullable.GetUnderlyingType(DataType) ?? DataType; }
-        }
-
-        public override string ToString()
-        {
-            return ColumnName;
         }
     }
 
@@ -109,7 +105,6 @@ namespace IdeaBlade.Persistence
     /// </summary>
     internal class EntityTable : DataTable
     {
-        private static readonly Dictionary<Type, List<EntityColumn>> sColumns = new Dictionary<Type, List<EntityColumn>>();
         private readonly Type mRowType;
         private Entity mNullEntity;
 
@@ -117,7 +112,11 @@ namespace IdeaBlade.Persistence
         {
             Manager = manager;
             mRowType = rowType;
-            EntityColumns = GetEntityColumns(rowType);
+            // The static EntityColumn fields of the type's (base) classes.
+            EntityColumns = rowType.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.FlattenHierarchy)
+                .Where(f => f.FieldType == typeof(EntityColumn))
+                .Select(f => (EntityColumn)f.GetValue(null))
+                .ToList();
             foreach (EntityColumn column in EntityColumns)
             {
                 Columns.Add(column.ColumnName, column.StorageType);
@@ -152,32 +151,7 @@ namespace IdeaBlade.Persistence
 
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
         {
-            return (DataRow)Activator.CreateInstance(mRowType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
-                null, new object[] { builder }, null);
-        }
-
-        /// <summary>Static EntityColumn fields of the type and its base classes, base classes first.</summary>
-        internal static List<EntityColumn> GetEntityColumns(Type rowType)
-        {
-            lock (sColumns)
-            {
-                List<EntityColumn> result;
-                if (sColumns.TryGetValue(rowType, out result)) return result;
-                List<Type> chain = new List<Type>();
-                for (Type t = rowType; t != null && t != typeof(Entity); t = t.BaseType) chain.Insert(0, t);
-                result = new List<EntityColumn>();
-                foreach (Type t in chain)
-                {
-                    foreach (FieldInfo field in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    {
-                        if (field.FieldType != typeof(EntityColumn)) continue;
-                        EntityColumn column = (EntityColumn)field.GetValue(null);
-                        if (column != null && !result.Exists(c => c.ColumnName == column.ColumnName)) result.Add(column);
-                    }
-                }
-                sColumns[rowType] = result;
-                return result;
-            }
+            return (DataRow)Activator.CreateInstance(mRowType, builder);
         }
     }
 
@@ -186,54 +160,25 @@ namespace IdeaBlade.Persistence
     {
         internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
-        /// <summary>A value from SQLite (or a DataSet) converted to the cache column's type, or DBNull.</summary>
+        /// <summary>
+        /// A value from SQLite, a DataSet or a query converted to the cache column's type, or DBNull.
+        /// SQLite gives dates as text in DateFormat, booleans as 0/1 and decimals as integers or reals.
+        /// </summary>
         internal static object ToColumn(object value, Type type)
         {
             if (value == null || value is DBNull) return DBNull.Value;
-            if (value.GetType() == type) return value;
-            CultureInfo inv = CultureInfo.InvariantCulture;
-            if (type == typeof(string)) return Convert.ToString(value, inv);
-            if (type == typeof(bool))
-            {
-                string s = value as string;
-                if (s != null)
-                {
-                    s = s.Trim();
-                    bool b;
-                    if (bool.TryParse(s, out b)) return b;
-                    return Convert.ToDecimal(s, inv) != 0;
-                }
-                return Convert.ToDecimal(value, inv) != 0;
-            }
-            if (type == typeof(DateTime))
-            {
-                string s = value as string;
-                if (s != null)
-                {
-                    DateTime d;
-                    if (DateTime.TryParseExact(s.Trim(), DateFormat, inv, DateTimeStyles.None, out d)) return d;
-                    return DateTime.Parse(s, inv);
-                }
-                return Convert.ToDateTime(value, inv);
-            }
-            if (type == typeof(long) || type == typeof(int) || type == typeof(short))
-            {
-                // Numbers stored as REAL or text with a fraction round like SQL Server's conversion would fail; keep it simple.
-                decimal d = Convert.ToDecimal(value is string ? ((string)value).Trim() : value, inv);
-                return Convert.ChangeType(decimal.Truncate(d), type, inv);
-            }
-            return Convert.ChangeType(value is string ? ((string)value).Trim() : value, type, inv);
+            if (type == typeof(DateTime) && value is string)
+                return DateTime.ParseExact((string)value, DateFormat, CultureInfo.InvariantCulture);
+            return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A cache or query value as a SQLite parameter value.</summary>
+        /// <summary>A cache value as a SQLite parameter value.</summary>
         internal static object ToDb(object value)
         {
             if (value == null || value is DBNull) return DBNull.Value;
             if (value is bool) return (bool)value ? 1L : 0L;
             if (value is DateTime) return ((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture);
             if (value is decimal) return (double)(decimal)value;
-            if (value is int || value is short || value is byte) return Convert.ToInt64(value);
-            if (value is Enum) return Convert.ToInt64(value);
             return value;
         }
     }

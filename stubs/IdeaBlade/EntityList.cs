@@ -1,6 +1,5 @@
 // Stand-in for IdeaBlade.Persistence.EntityList<T> of DevForce (classic): a bindable list of entities.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -14,39 +13,16 @@ namespace IdeaBlade.Persistence
         {
         }
 
+        /// <summary>Appends the items; bound controls get one reset.</summary>
         public void AddRange(IEnumerable<T> items)
         {
-            if (items == null) return;
-            List<T> copy = new List<T>(items);
-            bool raise = RaiseListChangedEvents;
-            RaiseListChangedEvents = false;
-            try
-            {
-                foreach (T item in copy) Add(item);
-            }
-            finally
-            {
-                RaiseListChangedEvents = raise;
-            }
-            if (raise) ResetBindings();
+            Fill(items, false);
         }
 
-        /// <summary>Clears the list and fills it with the given items.</summary>
+        /// <summary>Clears the list and fills it with the items; bound controls get one reset.</summary>
         public void ReplaceRange(IEnumerable<T> items)
         {
-            List<T> copy = items == null ? new List<T>() : new List<T>(items);
-            bool raise = RaiseListChangedEvents;
-            RaiseListChangedEvents = false;
-            try
-            {
-                ClearItems();
-                foreach (T item in copy) Add(item);
-            }
-            finally
-            {
-                RaiseListChangedEvents = raise;
-            }
-            if (raise) ResetBindings();
+            Fill(items, true);
         }
 
         public List<T> FindAll(Predicate<T> match)
@@ -54,31 +30,29 @@ namespace IdeaBlade.Persistence
             return Items.Where(item => match(item)).ToList();
         }
 
-        /// <summary>
-        /// Sorts the list in place by the named property (nulls lowest, stable). The last argument is ignored.
-        /// </summary>
+        /// <summary>Sorts the list in place by the named property (nulls lowest, stable). The last argument is ignored.</summary>
         public void ApplySort(string propertyName, ListSortDirection direction, bool ignored)
         {
-            Func<T, object> key = item =>
-            {
-                if (item == null) return null;
-                PropertyInfo property = item.GetType().GetProperty(propertyName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.FlattenHierarchy);
-                if (property == null) throw new ArgumentException("No property " + propertyName + " on " + item.GetType().Name);
-                object value = property.GetValue(item, null);
-                return value is DBNull ? null : value;
-            };
-            IComparer<object> comparer = Comparer<object>.Create(CompareNullsLowest);
-            List<T> sorted = direction == ListSortDirection.Descending
-                ? Items.OrderByDescending(key, comparer).ToList()
-                : Items.OrderBy(key, comparer).ToList();
-            ReplaceRange(sorted);
+            PropertyInfo property = typeof(T).GetProperty(propertyName);
+            if (property == null) throw new ArgumentException("No property " + propertyName + " on " + typeof(T).Name);
+            Func<T, object> key = item => property.GetValue(item, null);
+            ReplaceRange(direction == ListSortDirection.Descending ? Items.OrderByDescending(key).ToList() : Items.OrderBy(key).ToList());
         }
 
-        private static int CompareNullsLowest(object a, object b)
+        private void Fill(IEnumerable<T> items, bool clear)
         {
-            if (a == null) return b == null ? 0 : -1;
-            if (b == null) return 1;
-            return Comparer.Default.Compare(a, b);
+            List<T> copy = new List<T>(items); // items may be read from this list
+            RaiseListChangedEvents = false;
+            try
+            {
+                if (clear) ClearItems();
+                foreach (T item in copy) Add(item);
+            }
+            finally
+            {
+                RaiseListChangedEvents = true;
+            }
+            ResetBindings();
         }
     }
 }

@@ -2,6 +2,7 @@
 // (one DataTable per entity type) in front of a SQLite database named in App.config, with
 // queries, saves, checkpoints, in-process "server" methods and restoring a saved entity set.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
@@ -28,7 +29,6 @@ namespace IdeaBlade.Persistence
     public class PersistenceManager
     {
         private const string DataSourceKey = "DataSource";
-        private static readonly Dictionary<string, Type> sEntityTypes = new Dictionary<string, Type>();
 
         private readonly string mDataSourceExtension;
         private readonly Dictionary<Type, EntityTable> mTables = new Dictionary<Type, EntityTable>();
@@ -47,32 +47,24 @@ namespace IdeaBlade.Persistence
             if (shouldConnect) Connect();
         }
 
-        public bool IsConnected { get; private set; }
-
         /// <summary>Opens and tests the SQLite file; false when it is not configured, missing or unreadable.</summary>
         public bool Connect()
         {
             try
             {
-                string path = DataSourcePath;
-                if (!File.Exists(path))
-                {
-                    IsConnected = false;
-                    return false;
-                }
+                if (!File.Exists(DataSourcePath)) return false;
                 using (IDbConnection connection = CreateDbConnection())
                 using (IDbCommand command = connection.CreateCommand())
                 {
                     command.CommandText = "SELECT count(*) FROM sqlite_master";
                     command.ExecuteScalar();
                 }
-                IsConnected = true;
+                return true;
             }
             catch (Exception)
             {
-                IsConnected = false;
+                return false;
             }
-            return IsConnected;
         }
 
         /// <summary>An open connection to this manager's database; the caller disposes it.</summary>
@@ -152,9 +144,10 @@ namespace IdeaBlade.Persistence
             }
             foreach (DataRow row in table.Rows)
             {
-                object value = row.RowState == DataRowState.Deleted ? row[column.ColumnName, DataRowVersion.Original] : row[column.ColumnName];
+                // Deleted rows are still in the database until saved.
+                if (row.RowState == DataRowState.Deleted) continue;
                 long number;
-                if (value != null && !(value is DBNull) && long.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture).Trim(), out number) && number > max)
+                if (long.TryParse(Convert.ToString(row[column.ColumnName], CultureInfo.InvariantCulture), out number) && number > max)
                     max = number;
             }
             long last;
@@ -174,46 +167,26 @@ namespace IdeaBlade.Persistence
             return GetEntities<T>(new RdbQuery(typeof(T)), strategy);
         }
 
+        /// <summary>
+        /// The matching entities. A PagedRdbQuery reads its current page from the database (whatever the
+        /// strategy) and sets IsLastPage; an RdbQuery returns the matching cache rows, after merging the
+        /// database's rows unless the strategy is CacheOnly.
+        /// </summary>
         public EntityList<T> GetEntities<T>(IEntityQuery query, QueryStrategy strategy) where T : Entity
         {
             EntityTable table = GetTable(typeof(T));
             EntityList<T> result = new EntityList<T>();
             PagedRdbQuery paged = query as PagedRdbQuery;
-            RdbQuery rdbQuery = paged != null ? paged.Query : query as RdbQuery;
-            if (rdbQuery == null) throw new ArgumentException("Unsupported query type " + query.GetType().Name);
+            RdbQuery rdbQuery = paged != null ? paged.Query : (RdbQuery)query;
+            if (rdbQuery.EntityType != typeof(T))
+                throw new ArgumentException("The query is for " + rdbQuery.EntityType.Name + ", not " + typeof(T).Name + ".");
 
             if (paged != null)
             {
-                List<Entity> page;
-                if (strategy == QueryStrategy.CacheOnly)
-                {
-                    List<Entity> all = MatchingCacheRows(table, rdbQuery);
-                    page = all.Skip(paged.Offset).Take(paged.PageSize).ToList();
-                    paged.IsLastPage = page.Count < paged.PageSize || paged.Offset + page.Count >= all.Count;
-                }
-                else
-                {
-                    int total;
-                    page = FetchAndMerge(table, rdbQuery, paged, out total);
-                    paged.IsLastPage = page.Count < paged.PageSize || paged.Offset + page.Count >= total;
-                    page = page.Where(e => e.RowState != DataRowState.Deleted && e.RowState != DataRowState.Detached).ToList();
-                }
-                result.AddRange(page.Cast<T>());
+                result.AddRange(FetchAndMerge(table, rdbQuery, paged).Where(e => e.RowState != DataRowState.Deleted).Cast<T>());
                 return result;
             }
-
-            if (strategy == QueryStrategy.DataSourceOnly)
-            {
-                int total;
-                List<Entity> rows = FetchAndMerge(table, rdbQuery, null, out total);
-                result.AddRange(rows.Where(e => e.RowState != DataRowState.Deleted && e.RowState != DataRowState.Detached).Cast<T>());
-                return result;
-            }
-            if (strategy != QueryStrategy.CacheOnly)
-            {
-                int total;
-                FetchAndMerge(table, rdbQuery, null, out total);
-            }
+            if (strategy != QueryStrategy.CacheOnly) FetchAndMerge(table, rdbQuery, null);
             result.AddRange(MatchingCacheRows(table, rdbQuery).Cast<T>());
             return result;
         }
@@ -236,25 +209,26 @@ namespace IdeaBlade.Persistence
                 if (row.RowState == DataRowState.Added) added.Add(row);
                 else existing.Add(row);
             }
-            List<Entity> result = existing.OrderBy(e => e.KeyValue, KeyComparer.Instance).ToList();
+            // The database's order: text keys ordinally (SQLite BINARY), numbers by value.
+            List<Entity> result = existing.OrderBy(e => e.KeyValue, Comparer<object>.Create(
+                (x, y) => x is string ? string.CompareOrdinal((string)x, (string)y) : Comparer.Default.Compare(x, y))).ToList();
             result.AddRange(added);
             return result;
         }
 
         /// <summary>
-        /// Runs the query (or one page of it) on the database and merges the rows into the cache:
-        /// new rows are added unchanged, unchanged rows get the database values, rows with pending
-        /// changes are left alone. Returns the cache rows of the rows read, in database order.
+        /// Runs the query (or one page of it, setting IsLastPage) on the database and merges the rows
+        /// into the cache: new rows are added unchanged, unchanged rows get the database values, rows
+        /// with pending changes are left alone. Returns the cache rows of the rows read, in key order.
         /// </summary>
-        private List<Entity> FetchAndMerge(EntityTable table, RdbQuery query, PagedRdbQuery paged, out int total)
+        private List<Entity> FetchAndMerge(EntityTable table, RdbQuery query, PagedRdbQuery paged)
         {
             List<object[]> dbRows = new List<object[]>();
-            total = -1;
+            int total = 0;
             using (IDbConnection connection = CreateDbConnection())
             using (IDbCommand command = connection.CreateCommand())
             {
-                string where = query.BuildWhere(command);
-                string from = " FROM " + RdbQuery.Quote(table.TableName) + where;
+                string from = " FROM " + RdbQuery.Quote(table.TableName) + query.BuildWhere(command);
                 if (paged != null)
                 {
                     command.CommandText = "SELECT count(*)" + from;
@@ -265,7 +239,7 @@ namespace IdeaBlade.Persistence
                 sql.Append(from);
                 sql.Append(" ORDER BY ").Append(RdbQuery.Quote(table.KeyColumn.ColumnName));
                 if (paged != null)
-                    sql.Append(" LIMIT ").Append(Math.Max(0, paged.PageSize)).Append(" OFFSET ").Append(paged.Offset);
+                    sql.Append(" LIMIT ").Append(paged.PageSize).Append(" OFFSET ").Append(paged.Offset);
                 command.CommandText = sql.ToString();
                 using (IDataReader reader = command.ExecuteReader())
                 {
@@ -273,23 +247,21 @@ namespace IdeaBlade.Persistence
                     {
                         object[] values = new object[table.EntityColumns.Count];
                         for (int i = 0; i < values.Length; i++)
-                            values[i] = DbValue.ToColumn(reader.IsDBNull(i) ? null : reader.GetValue(i), table.EntityColumns[i].StorageType);
+                            values[i] = DbValue.ToColumn(reader.GetValue(i), table.EntityColumns[i].StorageType);
                         dbRows.Add(values);
                     }
                 }
             }
+            if (paged != null) paged.IsLastPage = paged.Offset + dbRows.Count >= total;
             return Merge(table, dbRows);
         }
 
         /// <summary>Merges rows (values in EntityColumns order) into the cache; pending changes win.</summary>
         private static List<Entity> Merge(EntityTable table, List<object[]> rows)
         {
-            Dictionary<object, Entity> byKey = new Dictionary<object, Entity>(KeyComparer.Instance);
-            foreach (Entity row in table.Rows)
-            {
-                object key = row.KeyValue;
-                if (key != null && !(key is DBNull) && !byKey.ContainsKey(key)) byKey.Add(key, row);
-            }
+            // Keys in the cache and from the database have the key column's type.
+            Dictionary<object, Entity> byKey = new Dictionary<object, Entity>();
+            foreach (Entity row in table.Rows) byKey[row.KeyValue] = row;
             int keyIndex = table.EntityColumns.IndexOf(table.KeyColumn);
             List<Entity> result = new List<Entity>();
             foreach (object[] values in rows)
@@ -325,34 +297,6 @@ namespace IdeaBlade.Persistence
             return true;
         }
 
-        /// <summary>Orders and compares keys: numbers numerically, strings ordinally (SQLite's BINARY order).</summary>
-        private class KeyComparer : IComparer<object>, IEqualityComparer<object>
-        {
-            public static readonly KeyComparer Instance = new KeyComparer();
-
-            public int Compare(object x, object y)
-            {
-                bool xNull = x == null || x is DBNull;
-                bool yNull = y == null || y is DBNull;
-                if (xNull || yNull) return xNull == yNull ? 0 : (xNull ? -1 : 1);
-                if (x is string || y is string)
-                    return string.CompareOrdinal(Convert.ToString(x, CultureInfo.InvariantCulture), Convert.ToString(y, CultureInfo.InvariantCulture));
-                return Convert.ToDecimal(x, CultureInfo.InvariantCulture).CompareTo(Convert.ToDecimal(y, CultureInfo.InvariantCulture));
-            }
-
-            public new bool Equals(object x, object y)
-            {
-                return Compare(x, y) == 0;
-            }
-
-            public int GetHashCode(object obj)
-            {
-                if (obj == null || obj is DBNull) return 0;
-                if (obj is string) return obj.GetHashCode();
-                return Convert.ToDecimal(obj, CultureInfo.InvariantCulture).GetHashCode();
-            }
-        }
-
         #endregion
 
         #region Saving
@@ -374,16 +318,8 @@ namespace IdeaBlade.Persistence
         /// <summary>Writes just the given entities (those with changes) in one transaction, then accepts them.</summary>
         public void SaveChanges(IEnumerable<Entity> entities)
         {
-            List<Entity> changed = new List<Entity>();
-            foreach (Entity row in entities)
-            {
-                if (row == null || row.IsNullEntity) continue;
-                if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified || row.RowState == DataRowState.Deleted)
-                {
-                    if (!changed.Contains(row)) changed.Add(row);
-                }
-            }
-            Save(changed);
+            Save(entities.Where(e => e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified
+                || e.RowState == DataRowState.Deleted).ToList());
         }
 
         private void Save(List<Entity> rows)
@@ -526,7 +462,7 @@ namespace IdeaBlade.Persistence
         public object InvokeServerMethod(ServerRpcPersistenceDelegate method, params object[] args)
         {
             PersistenceManager serverManager = new PersistenceManager(false, mDataSourceExtension);
-            return method(Thread.CurrentPrincipal, serverManager, args ?? new object[0]);
+            return method(Thread.CurrentPrincipal, serverManager, args);
         }
 
         /// <summary>
@@ -546,7 +482,6 @@ namespace IdeaBlade.Persistence
                 List<object[]> rows = new List<object[]>();
                 foreach (DataRow sourceRow in source.Rows)
                 {
-                    if (sourceRow.RowState == DataRowState.Deleted) continue;
                     object[] values = new object[table.EntityColumns.Count];
                     for (int i = 0; i < values.Length; i++)
                     {
@@ -561,34 +496,24 @@ namespace IdeaBlade.Persistence
             }
         }
 
+        /// <summary>The concrete entity type of that name in the loaded assemblies, or null.</summary>
         private static Type FindEntityType(string name)
         {
-            lock (sEntityTypes)
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                Type found;
-                if (sEntityTypes.TryGetValue(name, out found)) return found;
-                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                Type[] types;
+                try
                 {
-                    Type[] types;
-                    try
-                    {
-                        types = assembly.GetTypes();
-                    }
-                    catch (ReflectionTypeLoadException ex)
-                    {
-                        types = ex.Types.Where(t => t != null).ToArray();
-                    }
-                    foreach (Type t in types)
-                    {
-                        if (t.Name == name && !t.IsAbstract && typeof(Entity).IsAssignableFrom(t))
-                        {
-                            sEntityTypes[name] = t;
-                            return t;
-                        }
-                    }
+                    types = assembly.GetTypes();
                 }
-                return null;
+                catch (ReflectionTypeLoadException ex)
+                {
+                    types = ex.Types;
+                }
+                Type found = types.FirstOrDefault(t => t != null && t.Name == name && !t.IsAbstract && typeof(Entity).IsAssignableFrom(t));
+                if (found != null) return found;
             }
+            return null;
         }
 
         #endregion

@@ -11,22 +11,19 @@ using System.Text;
 
 namespace IdeaBlade.Persistence
 {
+    /// <summary>An RdbQuery or a PagedRdbQuery.</summary>
     public interface IEntityQuery
     {
-        Type EntityType { get; }
     }
 
     public enum EntityQueryOp
     {
         EQ,
         NE,
-        GT,
         GE,
         LT,
-        LE,
         StartsWith,
-        Contains,
-        EndsWith
+        Contains
     }
 
     public enum QueryStrategy
@@ -34,8 +31,6 @@ namespace IdeaBlade.Persistence
         /// <summary>Ask the database, merge into the cache (pending changes win), return matching cache rows.</summary>
         Normal,
         CacheOnly,
-        /// <summary>Ask the database, merge into the cache, return the cache rows of the rows the database gave.</summary>
-        DataSourceOnly,
         /// <summary>Treated like Normal.</summary>
         DataSourceThenCache
     }
@@ -54,12 +49,12 @@ namespace IdeaBlade.Persistence.Rdb
             EntityType = entityType;
         }
 
-        public Type EntityType { get; private set; }
+        /// <summary>The queried type; PersistenceManager checks it against the type asked for.</summary>
+        internal Type EntityType { get; private set; }
 
         /// <summary>Adds a condition; conditions are AND-ed.</summary>
         public void AddClause(EntityColumn column, EntityQueryOp op, object value)
         {
-            if (column == null) throw new ArgumentNullException("column");
             mClauses.Add(new Clause { Column = column, Op = op, Value = value is DBNull ? null : value });
         }
 
@@ -90,12 +85,7 @@ namespace IdeaBlade.Persistence.Rdb
             return "\"" + name.Replace("\"", "\"\"") + "\"";
         }
 
-        /// <summary>SQLite NOCASE: ASCII letters folded, then ordinal.</summary>
-        internal static int CompareNoCase(string a, string b)
-        {
-            return string.CompareOrdinal(FoldAscii(a), FoldAscii(b));
-        }
-
+        /// <summary>SQLite NOCASE folding: ASCII letters only.</summary>
         private static string FoldAscii(string s)
         {
             char[] chars = s.ToCharArray();
@@ -106,6 +96,10 @@ namespace IdeaBlade.Persistence.Rdb
             return new string(chars);
         }
 
+        /// <summary>
+        /// One condition. StartsWith and Contains are used on text columns only; the other operators
+        /// compare text without case and trailing spaces, and other values by value.
+        /// </summary>
         private class Clause
         {
             public EntityColumn Column;
@@ -117,9 +111,9 @@ namespace IdeaBlade.Persistence.Rdb
                 get { return Column.StorageType == typeof(string); }
             }
 
-            private bool IsPattern
+            private string ValueText
             {
-                get { return Op == EntityQueryOp.StartsWith || Op == EntityQueryOp.Contains || Op == EntityQueryOp.EndsWith; }
+                get { return Convert.ToString(Value, CultureInfo.InvariantCulture); }
             }
 
             private static string SqlOp(EntityQueryOp op)
@@ -128,25 +122,14 @@ namespace IdeaBlade.Persistence.Rdb
                 {
                     case EntityQueryOp.EQ: return "=";
                     case EntityQueryOp.NE: return "<>";
-                    case EntityQueryOp.GT: return ">";
                     case EntityQueryOp.GE: return ">=";
-                    case EntityQueryOp.LT: return "<";
-                    default: return "<=";
+                    default: return "<";
                 }
             }
 
             private static string EscapeLike(string s)
             {
                 return s.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_");
-            }
-
-            private string ValueText
-            {
-                get
-                {
-                    if (Value is DateTime) return ((DateTime)Value).ToString(DbValue.DateFormat, CultureInfo.InvariantCulture);
-                    return Convert.ToString(Value, CultureInfo.InvariantCulture);
-                }
             }
 
             public string ToSql(IDbCommand command)
@@ -161,18 +144,10 @@ namespace IdeaBlade.Persistence.Rdb
                 IDbDataParameter parameter = command.CreateParameter();
                 parameter.ParameterName = "@p" + command.Parameters.Count;
                 command.Parameters.Add(parameter);
-                if (IsPattern)
+                if (Op == EntityQueryOp.StartsWith || Op == EntityQueryOp.Contains)
                 {
-                    string text = ValueText;
-                    string target = IsString ? column : "CAST(" + column + " AS TEXT)";
-                    if (Op == EntityQueryOp.StartsWith) parameter.Value = EscapeLike(text) + "%";
-                    else if (Op == EntityQueryOp.Contains) parameter.Value = "%" + EscapeLike(text) + "%";
-                    else
-                    {
-                        parameter.Value = "%" + EscapeLike(text.TrimEnd(' '));
-                        target = "rtrim(" + target + ")";
-                    }
-                    return target + " LIKE " + parameter.ParameterName + " ESCAPE '\\'";
+                    parameter.Value = (Op == EntityQueryOp.Contains ? "%" : "") + EscapeLike(ValueText) + "%";
+                    return column + " LIKE " + parameter.ParameterName + " ESCAPE '\\'";
                 }
                 if (IsString)
                 {
@@ -186,7 +161,7 @@ namespace IdeaBlade.Persistence.Rdb
             public bool Matches(Entity entity)
             {
                 object current = entity[Column.ColumnName];
-                bool isNull = current == null || current is DBNull;
+                bool isNull = current is DBNull;
                 if (Value == null)
                 {
                     if (Op == EntityQueryOp.EQ) return isNull;
@@ -194,39 +169,19 @@ namespace IdeaBlade.Persistence.Rdb
                     return false;
                 }
                 if (isNull) return false;
-                if (IsPattern)
-                {
-                    string text = FoldAscii(current is DateTime
-                        ? ((DateTime)current).ToString(DbValue.DateFormat, CultureInfo.InvariantCulture)
-                        : Convert.ToString(DbValue.ToDb(current), CultureInfo.InvariantCulture));
-                    string pattern = FoldAscii(ValueText);
-                    if (Op == EntityQueryOp.StartsWith) return text.StartsWith(pattern, StringComparison.Ordinal);
-                    if (Op == EntityQueryOp.Contains) return text.IndexOf(pattern, StringComparison.Ordinal) >= 0;
-                    return text.TrimEnd(' ').EndsWith(pattern.TrimEnd(' '), StringComparison.Ordinal);
-                }
-                int compare;
-                if (IsString)
-                {
-                    compare = CompareNoCase(((string)current).TrimEnd(' '), ValueText.TrimEnd(' '));
-                }
-                else if (current is DateTime)
-                {
-                    DateTime other = (DateTime)DbValue.ToColumn(Value, typeof(DateTime));
-                    compare = string.CompareOrdinal(((DateTime)current).ToString(DbValue.DateFormat, CultureInfo.InvariantCulture),
-                        other.ToString(DbValue.DateFormat, CultureInfo.InvariantCulture));
-                }
-                else
-                {
-                    compare = Comparer.Default.Compare(current, DbValue.ToColumn(Value, Column.StorageType));
-                }
+                if (Op == EntityQueryOp.StartsWith)
+                    return FoldAscii((string)current).StartsWith(FoldAscii(ValueText), StringComparison.Ordinal);
+                if (Op == EntityQueryOp.Contains)
+                    return FoldAscii((string)current).IndexOf(FoldAscii(ValueText), StringComparison.Ordinal) >= 0;
+                int compare = IsString
+                    ? string.CompareOrdinal(FoldAscii(((string)current).TrimEnd(' ')), FoldAscii(ValueText.TrimEnd(' ')))
+                    : Comparer.Default.Compare(current, DbValue.ToColumn(Value, Column.StorageType));
                 switch (Op)
                 {
                     case EntityQueryOp.EQ: return compare == 0;
                     case EntityQueryOp.NE: return compare != 0;
-                    case EntityQueryOp.GT: return compare > 0;
                     case EntityQueryOp.GE: return compare >= 0;
-                    case EntityQueryOp.LT: return compare < 0;
-                    default: return compare <= 0;
+                    default: return compare < 0;
                 }
             }
         }
@@ -234,7 +189,7 @@ namespace IdeaBlade.Persistence.Rdb
 
     /// <summary>
     /// One page of an RdbQuery at a time, in key order. CurrentPage is 1-based; IsLastPage is set by
-    /// PersistenceManager.GetEntities after it reads a page.
+    /// PersistenceManager.GetEntities after it reads a page. Pages are always read from the database.
     /// </summary>
     public class PagedRdbQuery : IEntityQuery
     {
@@ -244,11 +199,6 @@ namespace IdeaBlade.Persistence.Rdb
             Query = query;
             PageSize = 100;
             CurrentPage = 1;
-        }
-
-        public Type EntityType
-        {
-            get { return Query.EntityType; }
         }
 
         public int PageSize { get; set; }
@@ -269,11 +219,7 @@ namespace IdeaBlade.Persistence.Rdb
 
         internal int Offset
         {
-            get
-            {
-                int step = PagesShouldOverlap ? Math.Max(1, PageSize - 1) : PageSize;
-                return Math.Max(0, CurrentPage - 1) * step;
-            }
+            get { return (CurrentPage - 1) * (PagesShouldOverlap ? PageSize - 1 : PageSize); }
         }
     }
 }
