@@ -74,5 +74,20 @@ namespace FranchiseLens.Tests
 
             Assert.That(Scalar("SELECT FranchiseePriceLevel FROM CorporateInfo WHERE Id = @id", 1), Is.EqualTo(3));
         }
+
+        [Test]
+        public void ClosingThePriceLevelDialogKeepsTheLevel()
+        {
+            Sql("UPDATE CorporateInfo SET FranchiseePriceLevel = 1 WHERE Id = 1");
+            OpenCompanies();
+            OnDialog<xFranchiseePriceLevel>(d =>
+            {
+                Field<LookUpEdit>(d, "lookupPriceLevel").EditValue = 4;
+                d.Close();
+            });
+            Click(list, "buttonFranchiseePriceLevel");
+
+            Assert.That(Scalar("SELECT FranchiseePriceLevel FROM CorporateInfo WHERE Id = @id", 1), Is.EqualTo(1));
+        }
     }
 }

@@ -140,23 +140,30 @@ namespace FranchiseLens.Tests
         }
 
         [Test]
-        public void NewItemGetsTheSystemSkuAndADefaultBarcode()
+        public void NewItemGetsTheSystemSkuADefaultBarcodeAndPickedLookups()
         {
+            Insert("Barcodes", "Id", 2, "CompanyCode", 20, "ItemNum", 201, "Barcode", "1003", "Inactive", 0);
             Settings.InvSettings.Default.LastSysCreatedSku = "1001";
             OpenInventory();
             EditItem("buttonNew", d =>
             {
                 Assert.That(Field<SimpleButton>(d, "buttonEditSave").Text, Is.EqualTo("Save"));
+                Assert.That(Field<EntityList<Barcodes>>(d, "mBarcode").ToList().ConvertAll(b => b.Barcode), Is.EqualTo(new[] { "1004" }));
                 Field<TextEdit>(d, "textDescrip").Text = "Drill";
+                Field<LookUpEdit>(d, "lookupDepartment").EditValue = 1L;
+                Field<LookUpEdit>(d, "lookupCategory").EditValue = "1";
+                Field<LookUpEdit>(d, "lookupVendor").EditValue = "1";
                 Click(d, "buttonEditSave");
             });
 
-            Assert.That(ItemValue("Sku", "Description = @d", "Drill"), Is.EqualTo("1003"), "1001 and 1002 are taken in the corporation");
-            Assert.That(ItemValue("CompanyCode", "Sku = @s", "1003"), Is.EqualTo(30));
-            Assert.That(ItemValue("CorporateId", "Sku = @s", "1003"), Is.EqualTo(1));
-            Assert.That(Scalar("SELECT COUNT(*) FROM Barcodes b JOIN Inventory i ON i.ItemNum = b.ItemNum WHERE i.Sku = '1003' AND b.Barcode = '1003'"), Is.EqualTo(1));
-            Assert.That(Settings.InvSettings.Default.LastSysCreatedSku, Is.EqualTo("1003"));
-            Assert.That(ListedSkus(), Does.Contain("1003"), "the list reloads after a save");
+            Assert.That(ItemValue("Sku", "Description = @d", "Drill"), Is.EqualTo("1004"), "1001 and 1002 are items' SKUs and 1003 a barcode in the corporation");
+            Assert.That(ItemValue("CompanyCode", "Sku = @s", "1004"), Is.EqualTo(30));
+            Assert.That(ItemValue("CorporateId", "Sku = @s", "1004"), Is.EqualTo(1));
+            Assert.That(ItemValue("DepartmentCode || '/' || DepartmentName || '/' || CategoryCode || '/' || CategoryName || '/' || VendorCode || '/' || VendorName", "Sku = @s", "1004"),
+                Is.EqualTo("1/Hardware/1/Tools/1/Acme"));
+            Assert.That(Scalar("SELECT COUNT(*) FROM Barcodes b JOIN Inventory i ON i.ItemNum = b.ItemNum WHERE i.Sku = '1004' AND b.Barcode = '1004'"), Is.EqualTo(1));
+            Assert.That(Settings.InvSettings.Default.LastSysCreatedSku, Is.EqualTo("1004"));
+            Assert.That(ListedSkus(), Does.Contain("1004"), "the list reloads after a save");
         }
 
         [Test]
@@ -201,7 +208,7 @@ namespace FranchiseLens.Tests
             Assert.That(ItemValue("CorpInvId", "ItemNum = 201"), Is.EqualTo(100), "Franchise B's Hammer matched by description");
             Assert.That(ItemValue("Price", "ItemNum = 201"), Is.EqualTo(10));
             Assert.That(ItemValue("CorpInvId", "ItemNum = 200"), Is.Null, "Franchise A's Saw holds the SKU but is not a Hammer");
-            Assert.That(ItemValue("Sku", "CompanyCode = 10 AND CorpInvId = 100"), Is.EqualTo("1003"), "a new company SKU, as 1001 is taken there");
+            Assert.That(ItemValue("Sku", "CompanyCode = 10 AND CorpInvId = 100"), Is.EqualTo("1002"), "the first SKU free in Franchise A, as 1001 is taken there");
         }
 
         [Test]
@@ -217,9 +224,12 @@ namespace FranchiseLens.Tests
                 Click(d, "buttonEditSave");
             });
 
-            Assert.That(messages, Has.Some.StartsWith("The SKU number for this item has to be updated."));
-            Assert.That(ItemValue("Sku", "Description = 'Drill' AND CompanyCode = 30"), Is.EqualTo("1004"));
-            Assert.That(Scalar("SELECT COUNT(*) FROM Inventory WHERE Description = 'Drill' AND Sku = '1004' AND CompanyCode IN (10, 20)"), Is.EqualTo(2));
+            Assert.That(messages, Has.None.StartsWith("The SKU number for this item has to be updated."));
+            Assert.That(ItemValue("Sku || '/' || IFNULL(CorpInvId, '-')", "Description = 'Drill' AND CompanyCode = 30"), Is.EqualTo("1003/-"), "nobody's child");
+            Assert.That(Scalar("SELECT COUNT(*) FROM Barcodes b JOIN Inventory i ON i.ItemNum = b.ItemNum WHERE i.CompanyCode = 30 AND b.Barcode = '1003'"), Is.EqualTo(1));
+            Assert.That(Scalar("SELECT group_concat(CompanyCode) FROM (SELECT c.CompanyCode FROM Inventory c JOIN Inventory p ON p.ItemNum = c.CorpInvId " +
+                "WHERE p.CompanyCode = 30 AND c.Description = 'Drill' AND c.Sku = '1003' ORDER BY c.CompanyCode)"), Is.EqualTo("10,20"));
+            Assert.That(Scalar("SELECT COUNT(*) FROM Inventory WHERE Description = 'Drill'"), Is.EqualTo(3), "none in another corporation");
         }
 
         [Test]
@@ -238,6 +248,27 @@ namespace FranchiseLens.Tests
             Assert.That(Scalar("SELECT COUNT(*) FROM Inventory WHERE CompanyCode = 20"), Is.EqualTo(1));
             pm.SaveChanges();
             Assert.That(ItemValue("Description", "ItemNum = 100"), Is.EqualTo("Hammer"));
+        }
+
+        [Test]
+        public void UntickingIsCorporateItemWithChildrenIsRefusedAndSaveKeepsTheCorporateId()
+        {
+            Sql("UPDATE Inventory SET CorpInvId = 100 WHERE ItemNum = 201");
+            OpenInventory();
+            bool ticked = false;
+            EditItem("buttonEdit", d =>
+            {
+                Click(d, "buttonEditSave");
+                CheckEdit box = Field<CheckEdit>(d, "checkIsCorporateItem");
+                box.Checked = false;
+                ticked = box.Checked;
+                Click(d, "buttonEditSave");
+            });
+
+            Assert.That(messages, Has.Member("Inventory items attached to this Corporate Item. Cannot continue."));
+            Assert.That(ticked, Is.True);
+            Assert.That(ItemValue("CorporateId", "ItemNum = 100"), Is.EqualTo(1));
+            Assert.That(ItemValue("CorpInvId", "ItemNum = 201"), Is.EqualTo(100));
         }
 
         [Test]
@@ -274,6 +305,24 @@ namespace FranchiseLens.Tests
 
             Assert.That(refused, Is.True);
             Assert.That(ItemValue("Sku", "ItemNum = 100"), Is.EqualTo("7777"));
+        }
+
+        [Test]
+        public void ClosingTheNewSkuPromptKeepsTheSku()
+        {
+            OpenInventory();
+            OnDialog<xNewItemNumPrompt>(d =>
+            {
+                Field<TextEdit>(d, "textSku").Text = "4455";
+                Click(d, "buttonContinue");
+            });
+            Click(list, "buttonNewSku");
+            Field<GridView>(list, "mInventoryGV").FocusedRowHandle = 1;
+            OnDialog<xNewItemNumPrompt>(d => d.Close());
+            Click(list, "buttonNewSku");
+
+            Assert.That(ItemValue("Sku", "ItemNum = 100"), Is.EqualTo("4455"));
+            Assert.That(ItemValue("Sku", "ItemNum = 101"), Is.EqualTo("1002"));
         }
 
         [Test]

@@ -27,6 +27,7 @@ namespace FranchiseLens.CorpUser
             InitializeComponent();
             this.Text = "Set Franchisee Cost";
             currentLevel = priceLevel;
+            mReturn = priceLevel;
         }
         public static int ShowForm(int priceLevel)
         {
@@ -34,9 +35,8 @@ namespace FranchiseLens.CorpUser
             pl.ShowDialog();
             pl.Dispose();
 
-            // mReturn is static, so the value comes from whichever button last closed any
-            // instance. Closing with the title-bar X sets nothing and returns the previous call's
-            // result, or 0 on the first call.
+            // mReturn starts as the level passed in, so closing with the title-bar X keeps it, as
+            // Cancel does.
             return mReturn;
         }
 

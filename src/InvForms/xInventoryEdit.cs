@@ -138,9 +138,8 @@ namespace FranchiseLens.InvForms
                         resultPush.AddAll = true;
                         resultPush.isContinue = true;
 
-                        // The push-to-all list holds every company of the current corporation, the
-                        // current company included; AddBarcodeAll skips barcode copying for that
-                        // company.
+                        // The push-to-all list holds every company of the current corporation;
+                        // AddSubItems skips the item's own company.
                         resultPush.CompanyList = new EntityList<Model.CompanyInfo>();
                         resultPush.CompanyList.ReplaceRange(cPersistenceHelper.GetCompanyInfo_CorporateId(mPersMgr, cCommonUser.CurrentCorporateInfo.Id, QueryStrategy.Normal));
                         AddSubItems(resultPush);
@@ -235,7 +234,8 @@ namespace FranchiseLens.InvForms
 
         /// <summary>
         /// Departments, categories and vendors come from the cache only, so they must already be
-        /// loaded; any failure leaves the lists as they are.
+        /// loaded; any failure leaves the lists as they are. A new item has no barcodes to read
+        /// yet: its default barcode is added after the item is made.
         /// </summary>
         private void LoadData()
         {
@@ -243,7 +243,8 @@ namespace FranchiseLens.InvForms
             {
                 if (mBarcode == null)
                     mBarcode = new EntityList<Model.Barcodes>();
-                mBarcode.ReplaceRange(cPersistenceHelper.GetBarcodes_Item(mPersMgr, cCommonUser.CurrentCompany.CompanyCode, bInventory.ItemNum, QueryStrategy.Normal));
+                if (bInventory != null)
+                    mBarcode.ReplaceRange(cPersistenceHelper.GetBarcodes_Item(mPersMgr, cCommonUser.CurrentCompany.CompanyCode, bInventory.ItemNum, QueryStrategy.Normal));
 
                 if (mDepartment == null)
                     mDepartment = new EntityList<Model.Departments>();
@@ -881,7 +882,8 @@ namespace FranchiseLens.InvForms
                     // Push to All Companies
                     foreach (Model.CompanyInfo comp in aResult.CompanyList)
                     {
-                        AddSingleSubItem(comp, aResult.matchBy);
+                        if (comp.CompanyCode != bInventory.CompanyCode)
+                            AddSingleSubItem(comp, aResult.matchBy);
                     }
                 }
                 else
@@ -911,10 +913,10 @@ namespace FranchiseLens.InvForms
             {
                 // Add new Item
                 String sku = bInventory.Sku;
-                // A SKU already used in the target company makes the new child take a company SKU
-                // instead of the parent's.
+                // A SKU already used in the target company makes the new child take a SKU free in
+                // that company instead of the parent's.
                 if (useNewSku)
-                    sku = cInventory.GenerateNewSku_Company(mPersMgr, bInventory.ItemNum, QueryStrategy.Normal);
+                    sku = cInventory.GenerateNewSku(mPersMgr, vCompany, bInventory.ItemNum, QueryStrategy.Normal);
 
                 Model.Inventory item = Model.Inventory.Create_Company(mPersMgr, bInventory, vCompany.CompanyCode);
                 item.Sku = sku;
@@ -1099,7 +1101,7 @@ namespace FranchiseLens.InvForms
         
         /// <summary>
         /// The flag can be cleared only while no child items are attached; when blocked, the box
-        /// stays cleared on screen while CorporateId keeps its value.
+        /// is ticked again, so CorporateId keeps its value on Save.
         /// </summary>
         private void checkIsCorporateItem_CheckedChanged(object sender, EventArgs e)
         {
@@ -1118,6 +1120,7 @@ namespace FranchiseLens.InvForms
                     else
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Inventory items attached to this Corporate Item. Cannot continue.");
+                        checkIsCorporateItem.Checked = true;
                     }
                 }
             }

@@ -14,7 +14,7 @@ namespace FranchiseLens.InvForms
 		private string searchSku;
 		/// <summary>
 		/// Static, so ShowForm can still read it after the dialog is disposed. Continue sets the
-		/// trimmed SKU and Cancel sets "".
+		/// trimmed SKU; it starts as "" when the dialog is made, so Cancel or the close box give "".
 		/// </summary>
 		private static string mReturn;
 
@@ -24,6 +24,7 @@ namespace FranchiseLens.InvForms
 			this.Text = "Enter New SKU Number";
 
 			mPersMgr = pPersMgr;
+			mReturn = "";
 		}
 
 		public static string ShowForm(PersistenceManager pPersMgr)

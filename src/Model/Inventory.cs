@@ -269,7 +269,7 @@ namespace Model
             }
         }
 
-        /// <summary>Server method: args companyCode, nextSku; the first n >= nextSku that no item of the company has as Sku (long).</summary>
+        /// <summary>Server method: args companyCode, nextSku; the first n >= nextSku that no item of the company has as Sku and no barcode of it holds (long).</summary>
         public static object getNextSku(IPrincipal principal, PersistenceManager pm, params object[] args)
         {
             return NextFreeSku(pm, "CompanyCode = @code", args[0], Convert.ToInt64(args[1], CultureInfo.InvariantCulture));
@@ -290,7 +290,8 @@ namespace Model
             using (IDbConnection connection = pm.CreateDbConnection())
             using (IDbCommand command = connection.CreateCommand())
             {
-                command.CommandText = "SELECT Sku FROM Inventory WHERE Sku IS NOT NULL AND " + filter;
+                command.CommandText = "SELECT Sku FROM Inventory WHERE Sku IS NOT NULL AND " + filter
+                    + " UNION SELECT Barcode FROM Barcodes WHERE Barcode IS NOT NULL AND " + filter;
                 AddParameter(command, "@code", code);
                 using (IDataReader reader = command.ExecuteReader())
                 {
