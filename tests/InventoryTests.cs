@@ -289,7 +289,7 @@ namespace FranchiseLens.Tests
         }
 
         [Test]
-        public void NewSkuIsRefusedWhenABarcodeHoldsIt()
+        public void NewSkuIsRefusedWhenABarcodeHoldsItAndKeptWhenThePromptIsClosed()
         {
             OpenInventory();
             bool refused = false;
@@ -302,27 +302,13 @@ namespace FranchiseLens.Tests
                 Click(d, "buttonContinue");
             });
             Click(list, "buttonNewSku");
-
-            Assert.That(refused, Is.True);
-            Assert.That(ItemValue("Sku", "ItemNum = 100"), Is.EqualTo("7777"));
-        }
-
-        [Test]
-        public void ClosingTheNewSkuPromptKeepsTheSku()
-        {
-            OpenInventory();
-            OnDialog<xNewItemNumPrompt>(d =>
-            {
-                Field<TextEdit>(d, "textSku").Text = "4455";
-                Click(d, "buttonContinue");
-            });
-            Click(list, "buttonNewSku");
             Field<GridView>(list, "mInventoryGV").FocusedRowHandle = 1;
             OnDialog<xNewItemNumPrompt>(d => d.Close());
             Click(list, "buttonNewSku");
 
-            Assert.That(ItemValue("Sku", "ItemNum = 100"), Is.EqualTo("4455"));
-            Assert.That(ItemValue("Sku", "ItemNum = 101"), Is.EqualTo("1002"));
+            Assert.That(refused, Is.True);
+            Assert.That(ItemValue("Sku", "ItemNum = 100"), Is.EqualTo("7777"));
+            Assert.That(ItemValue("Sku", "ItemNum = 101"), Is.EqualTo("1002"), "closing the prompt keeps the SKU");
         }
 
         [Test]

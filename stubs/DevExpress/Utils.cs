@@ -112,32 +112,10 @@ namespace DevExpress.Utils
             return Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
         }
 
-        /// <summary>Key comparison for look-ups: Equals on non-null values, then by number, then by string form.</summary>
+        /// <summary>Key comparison for look-ups (the program compares keys of one type); DBNull counts as null.</summary>
         public static bool KeysEqual(object a, object b)
         {
-            if (a is DBNull) a = null;
-            if (b is DBNull) b = null;
-            if (a == null || b == null) return a == null && b == null;
-            if (a.Equals(b)) return true;
-            if (IsNumber(a) && IsNumber(b))
-            {
-                try { return Convert.ToDecimal(a, CultureInfo.InvariantCulture) == Convert.ToDecimal(b, CultureInfo.InvariantCulture); }
-                catch { return false; }
-            }
-            return string.Equals(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.Ordinal);
-        }
-
-        private static bool IsNumber(object o)
-        {
-            switch (Type.GetTypeCode(o.GetType()))
-            {
-                case TypeCode.SByte: case TypeCode.Byte: case TypeCode.Int16: case TypeCode.UInt16:
-                case TypeCode.Int32: case TypeCode.UInt32: case TypeCode.Int64: case TypeCode.UInt64:
-                case TypeCode.Single: case TypeCode.Double: case TypeCode.Decimal:
-                    return true;
-                default:
-                    return false;
-            }
+            return object.Equals(a is DBNull ? null : a, b is DBNull ? null : b);
         }
 
         /// <summary>"VendorItemNum" becomes "Vendor Item Num"; for a dotted path the last part is used.</summary>

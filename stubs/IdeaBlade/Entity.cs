@@ -91,12 +91,7 @@ namespace IdeaBlade.Persistence
 
         internal object KeyValue
         {
-            get
-            {
-                EntityColumn key = ((EntityTable)Table).KeyColumn;
-                if (RowState == DataRowState.Deleted) return this[key.ColumnName, DataRowVersion.Original];
-                return this[key.ColumnName];
-            }
+            get { return this[((EntityTable)Table).KeyColumn.ColumnName]; }
         }
     }
 

@@ -32,8 +32,7 @@ namespace IdeaBlade.Persistence
 
         private readonly string mDataSourceExtension;
         private readonly Dictionary<Type, EntityTable> mTables = new Dictionary<Type, EntityTable>();
-        private readonly Dictionary<Type, long> mLastIds = new Dictionary<Type, long>();
-        private readonly Stack<Dictionary<DataRow, RowSnapshot>> mCheckpoints = new Stack<Dictionary<DataRow, RowSnapshot>>();
+        private Dictionary<DataRow, RowSnapshot> mCheckpoint;
 
         /// <summary>The data source is App.config's appSettings key "DataSource".</summary>
         public PersistenceManager(bool shouldConnect) : this(shouldConnect, null)
@@ -127,13 +126,12 @@ namespace IdeaBlade.Persistence
         }
 
         /// <summary>
-        /// Sets the key column to max(key in database, key in cache, keys given before) + 1 for the entity's table
+        /// Sets the key column to max(key in database, key in cache) + 1 for the entity's table
         /// (string keys get the number as text).
         /// </summary>
         public void GenerateId(Entity entity, EntityColumn column)
         {
-            Type type = entity.GetType();
-            EntityTable table = GetTable(type);
+            EntityTable table = GetTable(entity.GetType());
             long max = 0;
             using (IDbConnection connection = CreateDbConnection())
             using (IDbCommand command = connection.CreateCommand())
@@ -144,16 +142,11 @@ namespace IdeaBlade.Persistence
             }
             foreach (DataRow row in table.Rows)
             {
-                // Deleted rows are still in the database until saved.
-                if (row.RowState == DataRowState.Deleted) continue;
                 long number;
                 if (long.TryParse(Convert.ToString(row[column.ColumnName], CultureInfo.InvariantCulture), out number) && number > max)
                     max = number;
             }
-            long last;
-            if (mLastIds.TryGetValue(type, out last) && last > max) max = last;
             max++;
-            mLastIds[type] = max;
             entity[column.ColumnName] = DbValue.ToColumn(max, column.StorageType);
         }
 
@@ -183,7 +176,7 @@ namespace IdeaBlade.Persistence
 
             if (paged != null)
             {
-                result.AddRange(FetchAndMerge(table, rdbQuery, paged).Where(e => e.RowState != DataRowState.Deleted).Cast<T>());
+                result.AddRange(FetchAndMerge(table, rdbQuery, paged).Cast<T>());
                 return result;
             }
             if (strategy != QueryStrategy.CacheOnly) FetchAndMerge(table, rdbQuery, null);
@@ -198,14 +191,14 @@ namespace IdeaBlade.Persistence
             return list.Count > 0 ? list[0] : GetNullEntity<T>();
         }
 
-        /// <summary>Cache rows (not deleted) matching the query: key order, then added rows in the order they were added.</summary>
+        /// <summary>Cache rows matching the query: key order, then added rows in the order they were added.</summary>
         private static List<Entity> MatchingCacheRows(EntityTable table, RdbQuery query)
         {
             List<Entity> existing = new List<Entity>();
             List<Entity> added = new List<Entity>();
             foreach (Entity row in table.Rows)
             {
-                if (row.RowState == DataRowState.Deleted || !query.Matches(row)) continue;
+                if (!query.Matches(row)) continue;
                 if (row.RowState == DataRowState.Added) added.Add(row);
                 else existing.Add(row);
             }
@@ -301,7 +294,7 @@ namespace IdeaBlade.Persistence
 
         #region Saving
 
-        /// <summary>Writes every added, modified and deleted cache row in one transaction, then accepts them.</summary>
+        /// <summary>Writes every added and modified cache row in one transaction, then accepts them.</summary>
         public void SaveChanges()
         {
             List<Entity> changed = new List<Entity>();
@@ -318,8 +311,7 @@ namespace IdeaBlade.Persistence
         /// <summary>Writes just the given entities (those with changes) in one transaction, then accepts them.</summary>
         public void SaveChanges(IEnumerable<Entity> entities)
         {
-            Save(entities.Where(e => e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified
-                || e.RowState == DataRowState.Deleted).ToList());
+            Save(entities.Where(e => e.RowState == DataRowState.Added || e.RowState == DataRowState.Modified).ToList());
         }
 
         private void Save(List<Entity> rows)
@@ -348,11 +340,6 @@ namespace IdeaBlade.Persistence
             string tableName = RdbQuery.Quote(table.TableName);
             string key = RdbQuery.Quote(table.KeyColumn.ColumnName);
             List<EntityColumn> columns = table.EntityColumns;
-            if (row.RowState == DataRowState.Deleted)
-            {
-                command.CommandText = "DELETE FROM " + tableName + " WHERE " + key + " = " + AddParameter(command, row[table.KeyColumn.ColumnName, DataRowVersion.Original]);
-                return;
-            }
             List<string> names = new List<string>();
             List<string> parameters = new List<string>();
             foreach (EntityColumn column in columns)
@@ -389,7 +376,7 @@ namespace IdeaBlade.Persistence
             public object[] Values;
         }
 
-        /// <summary>Remembers the cache state; RollbackCheckpoint returns to it. Checkpoints nest.</summary>
+        /// <summary>Remembers the cache state; RollbackCheckpoint returns to it. A new checkpoint replaces the last.</summary>
         public void BeginCheckpoint()
         {
             Dictionary<DataRow, RowSnapshot> snapshot = new Dictionary<DataRow, RowSnapshot>();
@@ -402,7 +389,7 @@ namespace IdeaBlade.Persistence
                     snapshot.Add(row, s);
                 }
             }
-            mCheckpoints.Push(snapshot);
+            mCheckpoint = snapshot;
         }
 
         /// <summary>
@@ -411,8 +398,9 @@ namespace IdeaBlade.Persistence
         /// </summary>
         public void RollbackCheckpoint()
         {
-            if (mCheckpoints.Count == 0) throw new InvalidOperationException("No checkpoint to roll back to.");
-            Dictionary<DataRow, RowSnapshot> snapshot = mCheckpoints.Pop();
+            if (mCheckpoint == null) throw new InvalidOperationException("No checkpoint to roll back to.");
+            Dictionary<DataRow, RowSnapshot> snapshot = mCheckpoint;
+            mCheckpoint = null;
             foreach (EntityTable table in mTables.Values)
             {
                 foreach (DataRow row in table.Rows.Cast<DataRow>().ToList())
@@ -428,28 +416,7 @@ namespace IdeaBlade.Persistence
                     {
                         if (row.RowState != DataRowState.Unchanged) row.RejectChanges();
                     }
-                    else if (s.State == DataRowState.Deleted)
-                    {
-                        if (row.RowState != DataRowState.Deleted)
-                        {
-                            if (row.RowState != DataRowState.Unchanged) row.RejectChanges();
-                            row.Delete();
-                        }
-                    }
-                    else
-                    {
-                        if (row.RowState == DataRowState.Deleted) row.RejectChanges();
-                        if (!SameValues(row.ItemArray, s.Values)) row.ItemArray = s.Values;
-                    }
-                }
-            }
-            // Rows that were added at the checkpoint and deleted since (deleting an added row detaches it).
-            foreach (KeyValuePair<DataRow, RowSnapshot> pair in snapshot)
-            {
-                if (pair.Key.RowState == DataRowState.Detached && pair.Value.State == DataRowState.Added)
-                {
-                    pair.Key.ItemArray = pair.Value.Values;
-                    pair.Key.Table.Rows.Add(pair.Key);
+                    else if (!SameValues(row.ItemArray, s.Values)) row.ItemArray = s.Values;
                 }
             }
         }
