@@ -318,6 +318,7 @@ namespace FranchiseLens
                         IEx = IEx.InnerException;
                     }
                 }
+                XtraMessageBox.Show(errMsg);
             }
 
             Ping ping = new Ping();
@@ -421,6 +422,15 @@ namespace FranchiseLens
 
         private static void ad_UpdateCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            // A failed or cancelled update is not installed: the user is told and the program ends
+            // without the restart flag, so the next start checks for the update again.
+            if (e.Error != null || e.Cancelled)
+            {
+                MessageBox.Show("Cannot install the latest version of the application. \n\nPlease check your network connection, or try again later. Error: " + e.Error);
+                Application.Exit();
+                return;
+            }
+
             StartupSettings.Default.UpdateBytesProgress = "Update Complete";
             StartupSettings.Default.UpdateRestart = true;
             StartupSettings.Default.Save();

@@ -32,7 +32,8 @@ namespace FranchiseLens.Tests
             Assert.That(cInventory.GenerateNewSku_Corporate(pm, 1001, null, QueryStrategy.Normal), Is.EqualTo("1005"));
             Assert.That(cInventory.GenerateNewSku_Corporate(pm, 1004, 201, QueryStrategy.Normal), Is.EqualTo("1004"), "the item's own barcode");
 
-            Assert.That(IsFreeEverywhere(cInventory.GenerateNewSku(pm, null, QueryStrategy.Normal)), Is.True);
+            Item(202, 10, null, "1005", "File");
+            Assert.That(IsFreeEverywhere(cInventory.GenerateNewSku(pm, null, QueryStrategy.Normal)), Is.True, "1005, raised to by Franchise B, is Franchise A's");
         }
 
         [Test]
@@ -42,7 +43,11 @@ namespace FranchiseLens.Tests
             Assert.That(Settings.InvSettings.Default.LastSysCreatedSku, Is.EqualTo("1003"));
             Insert("Inventory", "ItemNum", 202, "CompanyCode", 20, "Sku", "1003");
             Assert.That(cInventory.GetNewSku(pm, 1, 10), Is.EqualTo(1004), "across the corporation, from the last SKU");
-            Assert.That(IsFreeEverywhere(cInventory.GetNewSku_Local(pm, QueryStrategy.Normal).ToString()), Is.True);
+            Insert("Barcodes", "Id", 2, "CompanyCode", 20, "ItemNum", 201, "Barcode", "1004");
+            Insert("Barcodes", "Id", 3, "CompanyCode", 20, "ItemNum", 201, "Barcode", "1006");
+            Insert("Barcodes", "Id", 4, "CompanyCode", 10, "ItemNum", 200, "Barcode", "1005");
+            Insert("Barcodes", "Id", 5, "CompanyCode", 10, "ItemNum", 200, "Barcode", "1007");
+            Assert.That(IsFreeEverywhere(cInventory.GetNewSku_Local(pm, QueryStrategy.Normal).ToString()), Is.True, "1007, raised to by Franchise B, is Franchise A's");
 
             Assert.That(cInventory.GetCompanyInvCount(pm, 20), Is.EqualTo(2));
             Insert("Inventory", "ItemNum", 203, "CompanyCode", 20, "Sku", "9");

@@ -216,8 +216,13 @@ namespace FranchiseLens.Tests
         {
             Settings.InvSettings.Default.LastSysCreatedSku = "1001";
             OpenInventory();
-            answers.Enqueue(DialogResult.No);
             answers.Enqueue(DialogResult.Yes);
+            answers.Enqueue(DialogResult.Yes);
+            OnDialog<xInvAddCompany>(a =>
+            {
+                Field<CheckEdit>(a, "checkAllCompanies").Checked = true;
+                Click(a, "buttonAdd");
+            });
             EditItem("buttonNew", d =>
             {
                 Field<TextEdit>(d, "textDescrip").Text = "Drill";
@@ -225,6 +230,7 @@ namespace FranchiseLens.Tests
             });
 
             Assert.That(messages, Has.None.StartsWith("The SKU number for this item has to be updated."));
+            Assert.That(messages.FindAll(m => m.StartsWith("Do you want to push")), Has.Count.EqualTo(1), "asked once");
             Assert.That(ItemValue("Sku || '/' || IFNULL(CorpInvId, '-')", "Description = 'Drill' AND CompanyCode = 30"), Is.EqualTo("1003/-"), "nobody's child");
             Assert.That(Scalar("SELECT COUNT(*) FROM Barcodes b JOIN Inventory i ON i.ItemNum = b.ItemNum WHERE i.CompanyCode = 30 AND b.Barcode = '1003'"), Is.EqualTo(1));
             Assert.That(Scalar("SELECT group_concat(CompanyCode) FROM (SELECT c.CompanyCode FROM Inventory c JOIN Inventory p ON p.ItemNum = c.CorpInvId " +

@@ -81,6 +81,10 @@ namespace FranchiseLens.Tests
             Assert.That(Totals(Field<EntityList<WkstMothlyTotal>>(sales, "mWkstMonthly"), t => t.Total), Is.EquivalentTo(today.Month == 1 ? new[] { 400m, 50m } : new[] { 400m }));
             periods.SelectedTabPage = Field<XtraTabPage>(sales, "tabYearToDate");
             Assert.That(Totals(Field<EntityList<WkstMothlyTotal>>(sales, "mWkstYear"), t => t.Total), Is.EquivalentTo(new[] { 400m, 50m }));
+
+            Sql("DROP TABLE WkstDailyTotal");
+            periods.SelectedTabPage = Field<XtraTabPage>(sales, "tabToday");
+            Assert.That(messages, Has.Some.StartsWith("Sales could not be loaded"));
         }
 
         private static void Total(string table, string dateColumn, long id, long companyCode, DateTime start, decimal total)

@@ -43,17 +43,24 @@ namespace FranchiseLens.Helper_Classes
                 }
             }
 
-            foreach (CompanyInfo vTemp in tempList)
+            bool vRaised = true;
+            while (vRaised)
             {
-                // Second pass restarts each store's search from the running maximum, so a code
-                // that is free in one store but taken in another is pushed past; the first pass
-                // alone can return a code another store already uses.
-                string tempSKU2 = GenerateNewSku(pPersMgr, vTemp, tempSKU, excludeItemNum, queryStrategy);
-                decimal vNew = cConvert.ToDecimal(tempSKU);
-                decimal vTempA = cConvert.ToDecimal(tempSKU2);
-                if (vTempA > vNew)
+                vRaised = false;
+                foreach (CompanyInfo vTemp in tempList)
                 {
-                    tempSKU = tempSKU2;
+                    // Second pass restarts each store's search from the running maximum, so a code
+                    // that is free in one store but taken in another is pushed past; the first pass
+                    // alone can return a code another store already uses. A raise is checked again
+                    // in every store, the earlier ones included.
+                    string tempSKU2 = GenerateNewSku(pPersMgr, vTemp, tempSKU, excludeItemNum, queryStrategy);
+                    decimal vNew = cConvert.ToDecimal(tempSKU);
+                    decimal vTempA = cConvert.ToDecimal(tempSKU2);
+                    if (vTempA > vNew)
+                    {
+                        tempSKU = tempSKU2;
+                        vRaised = true;
+                    }
                 }
             }
 
@@ -311,14 +318,20 @@ namespace FranchiseLens.Helper_Classes
                 }
             }
 
-            // Second pass re-asks every store from the running maximum, so a value raised by a
-            // later store is checked again in the earlier ones.
-            foreach (CompanyInfo vTemp in localItems)
+            // Second pass re-asks every store from the running maximum, and again after any raise,
+            // so a value raised by a later store is checked again in the earlier ones.
+            bool vRaised = true;
+            while (vRaised)
             {
-                long tempNewSku = GetNewSku_Local(pPersMgr, vTemp, newSku);
-                if (tempNewSku > newSku)
+                vRaised = false;
+                foreach (CompanyInfo vTemp in localItems)
                 {
-                    newSku = tempNewSku;
+                    long tempNewSku = GetNewSku_Local(pPersMgr, vTemp, newSku);
+                    if (tempNewSku > newSku)
+                    {
+                        newSku = tempNewSku;
+                        vRaised = true;
+                    }
                 }
             }
             cDebug.log_General("GetNewSku_Local", myStartTime);

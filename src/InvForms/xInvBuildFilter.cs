@@ -51,6 +51,8 @@ namespace FranchiseLens.InvForms
             // A null argument gets a default filter, so ShowForm never returns null after a normal
             // close.
             if (this.bFilter == null) this.bFilter = new cInvBuildFilter();
+            // Only Use Filter sets it again, so the close box counts as Cancel.
+            this.bFilter.isContinue = false;
 
             this.textSku.Text = this.bFilter.Sku;
             this.checkSku.Checked = this.bFilter.Sku_Check;
@@ -184,8 +186,7 @@ namespace FranchiseLens.InvForms
         private void xInvBuildFilter_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close, including the title-bar close box, so the caller always
-            // receives bFilter. Closing without a button leaves isContinue at whatever value the
-            // passed-in filter already held.
+            // receives bFilter. Closing without a button leaves isContinue false, as Load set it.
             mReturn = this.bFilter;
         }
     }

@@ -30,6 +30,7 @@ namespace FranchiseLens.InvForms
 
         private static Boolean allowSave;
         private Boolean useNewSku;
+        private Boolean useNewCorporateSku;
         private Model.Inventory matchedItem;
 
         #region Constructor and Initialization
@@ -120,8 +121,9 @@ namespace FranchiseLens.InvForms
                 }
             }
 
-            // Push Item
-            if (bInventory.RowState == System.Data.DataRowState.Added)
+            // Push Item: a new item was offered the push above, so only an added item passed in
+            // is asked here.
+            else if (bInventory.RowState == System.Data.DataRowState.Added)
             {
                 if (cCommonUser.CurrentCompany.IsCorporateCompany == true)
                 {
@@ -656,6 +658,10 @@ namespace FranchiseLens.InvForms
         {
             Model.Departments dept = null;
 
+            // No department picked leaves the item's department unchanged and creates nothing.
+            if (lookupDepartment.Text == "")
+                return;
+
             RdbQuery deptQuery = new RdbQuery(typeof(Model.Departments));
             deptQuery.AddClause(Model.Departments.CompanyCodeEntityColumn, EntityQueryOp.EQ, vItem.CompanyCode);
             deptQuery.AddClause(Model.Departments.DescriptionEntityColumn, EntityQueryOp.EQ, lookupDepartment.Text);
@@ -707,6 +713,10 @@ namespace FranchiseLens.InvForms
         private void UpdateCategory(Model.Inventory vItem)
         {
             Model.Categories cat = null;
+
+            // No category picked leaves the item's category unchanged and creates nothing.
+            if (lookupCategory.Text == "")
+                return;
 
             RdbQuery catQuery = new RdbQuery(typeof(Model.Categories));
             catQuery.AddClause(Model.Categories.CompanyCodeEntityColumn, EntityQueryOp.EQ, vItem.CompanyCode);
@@ -800,9 +810,8 @@ namespace FranchiseLens.InvForms
 
                     venQuery = new RdbQuery(typeof(Model.Vendor));
                     venQuery.AddClause(Model.Vendor.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCommonUser.CurrentCompany.CompanyCode);
-                    // The fallback search and a new vendor use the lookup's text, not the name
-                    // resolved from the code above.
-                    venQuery.AddClause(Model.Vendor.CompanyEntityColumn, EntityQueryOp.EQ, lookupVendor.Text);
+                    // The fallback search and a new vendor use the name resolved above.
+                    venQuery.AddClause(Model.Vendor.CompanyEntityColumn, EntityQueryOp.EQ, vendorLookupText);
 
                     Model.Vendor tmpRef = mPersMgr.GetEntity<Model.Vendor>(venQuery, QueryStrategy.Normal);
 
@@ -816,7 +825,7 @@ namespace FranchiseLens.InvForms
                         ven = Model.Vendor.Create(mPersMgr,
                             vItem.CompanyCode);                                                      // CompanyCode
 
-                        ven.Company = lookupVendor.Text;
+                        ven.Company = vendorLookupText;
                     }
                     else
                     {
@@ -1016,6 +1025,7 @@ namespace FranchiseLens.InvForms
             item = cPersistenceHelper.GetInventory_Single(mPersMgr, vCompany.CompanyCode, bInventory.Sku, QueryStrategy.Normal);
             if (item != null)
                 useNewSku = true;
+            useNewCorporateSku |= useNewSku;
 
             // Find by Description
             if (matchBy == "Description")
@@ -1066,9 +1076,8 @@ namespace FranchiseLens.InvForms
             {
                 if (bInventory.isCorporateItem)
                 {
-                    // useNewSku holds only the result of the last company checked by
-                    // AddSingleSubItem, so this test depends on the order companies were pushed.
-                    if (bInventory.RowState == System.Data.DataRowState.Added & useNewSku)
+                    // useNewCorporateSku is set when the SKU was taken in any company pushed to.
+                    if (bInventory.RowState == System.Data.DataRowState.Added & useNewCorporateSku)
                     {
                         String oldSku = cString.Trim(bInventory.Sku);
                         Int64 number = cConvert.ToInt64(oldSku);

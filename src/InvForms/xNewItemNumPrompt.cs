@@ -68,14 +68,13 @@ namespace FranchiseLens.InvForms
 		}
 
 		/// <summary>
-		/// True only for non-empty text with no existing barcode in the current company.
+		/// True only for text that is not empty once trimmed, with no existing barcode in the current company.
 		/// </summary>
 		private bool ValidSkuNumber()
 		{
-			searchSku = textSku.Text;
+			searchSku = textSku.Text.Trim();
 			if (searchSku != "")
 			{
-				searchSku = searchSku.Trim();
 				Barcodes aBarcode = cPersistenceHelper.GetBarcodes_SingleExisting(mPersMgr, ((CompanyInfoDataRow)cCommonUser.CurrentCompany).CompanyCode,
 						null, searchSku, QueryStrategy.Normal);
 

@@ -51,12 +51,14 @@ namespace FranchiseLens.UserControls
 
         private void buttonSelect_Click(object sender, EventArgs e)
         {
-            // With no companies loaded there is no focused row to map, so nothing is selected.
-            if (mCompanyInfo.Count > 0)
+            // With no companies loaded, or no data row focused (a filter that shows no rows, or a
+            // group row), there is no row to map, so nothing is selected.
+            int vRow = mCompanyInfoGV.GetDataSourceRowIndex(mCompanyInfoGV.FocusedRowHandle);
+            if (mCompanyInfo.Count > 0 && vRow >= 0)
             {
                 // Grid rows are bound to companyInfoList, so this index into mCompanyInfo holds
                 // only while buildList keeps the same order and count.
-                CompanyInfo c = (CompanyInfo)mCompanyInfo[mCompanyInfoGV.GetDataSourceRowIndex(mCompanyInfoGV.FocusedRowHandle)];
+                CompanyInfo c = (CompanyInfo)mCompanyInfo[vRow];
                 cCommonUser.CurrentCompany = c;
 
                 // Setting the flag after the company lets other parts of the program see the

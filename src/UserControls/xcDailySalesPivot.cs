@@ -157,7 +157,11 @@ namespace FranchiseLens.UserControls
                 }
                 
             }
-            catch{ }        
+            catch( Exception ex )
+            {
+                // A failed load is shown, so the emptied grid is not taken for a day without sales.
+                XtraMessageBox.Show( "Sales could not be loaded: " + ex.Message );
+            }
         }
 
         private void SetupWkstDailyFields()

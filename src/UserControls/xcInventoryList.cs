@@ -162,9 +162,6 @@ namespace FranchiseLens.UserControls
 
             LoadFilterLists();
 
-            // Cleared first, so closing the dialog with the close box does not count as Use Filter.
-            mFilter.isContinue = false;
-
             cInvBuildFilter result = xInvBuildFilter.ShowForm(mFilter);
 
             if (result != null && result.isContinue)
