@@ -423,7 +423,7 @@ namespace FranchiseLens
         private static void ad_UpdateCompleted(object sender, AsyncCompletedEventArgs e)
         {
             // A failed or cancelled update is not installed: the user is told and the program ends
-            // without the restart flag, so the next start checks for the update again.
+            // instead of restarting; the next start checks for the update again.
             if (e.Error != null || e.Cancelled)
             {
                 MessageBox.Show("Cannot install the latest version of the application. \n\nPlease check your network connection, or try again later. Error: " + e.Error);

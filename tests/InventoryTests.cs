@@ -218,16 +218,18 @@ namespace FranchiseLens.Tests
             OpenInventory();
             answers.Enqueue(DialogResult.Yes);
             answers.Enqueue(DialogResult.Yes);
+            // The picker opens while the item dialog loads, so the item dialog is awaited only after it.
             OnDialog<xInvAddCompany>(a =>
             {
                 Field<CheckEdit>(a, "checkAllCompanies").Checked = true;
+                OnDialog<xInventoryEdit>(d =>
+                {
+                    Field<TextEdit>(d, "textDescrip").Text = "Drill";
+                    Click(d, "buttonEditSave");
+                });
                 Click(a, "buttonAdd");
             });
-            EditItem("buttonNew", d =>
-            {
-                Field<TextEdit>(d, "textDescrip").Text = "Drill";
-                Click(d, "buttonEditSave");
-            });
+            Click(list, "buttonNew");
 
             Assert.That(messages, Has.None.StartsWith("The SKU number for this item has to be updated."));
             Assert.That(messages.FindAll(m => m.StartsWith("Do you want to push")), Has.Count.EqualTo(1), "asked once");

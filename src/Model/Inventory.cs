@@ -214,15 +214,8 @@ namespace Model
         /// <summary>A new head-office item (CompanyCode null, CorporateId set) with a new ItemNum, added to the manager.</summary>
         public static Inventory Create(PersistenceManager pm, string description, string sku, long corporateId, int itemCategory, bool trackSN, int createdBy)
         {
-            Inventory item = pm.CreateEntity<Inventory>();
-            pm.GenerateId(item, ItemNumEntityColumn);
+            Inventory item = Create_Company(pm, description, sku, null, itemCategory, trackSN, createdBy);
             item.CorporateId = corporateId;
-            item.Description = description;
-            item.Sku = sku;
-            item.ItemCategory = itemCategory;
-            item.EnforceSN = trackSN;
-            item.CreatedBy = createdBy;
-            item.AddToManager();
             return item;
         }
 

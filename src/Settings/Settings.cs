@@ -57,7 +57,7 @@ namespace FranchiseLens.Settings
         public string LastSysCreatedSku { get { return (string)this["LastSysCreatedSku"]; } set { this["LastSysCreatedSku"] = value; } }
 
         /// <summary>
-        /// The inventory grid's columns as the user left them, written by ucInventoryList.SaveCurrentLayout.
+        /// The inventory grid's columns as the user left them, written by xcInventoryList.SaveCurrentLayout.
         /// </summary>
         [UserScopedSetting, DefaultSettingValue("")]
         public string InvListLayout { get { return (string)this["InvListLayout"]; } set { this["InvListLayout"] = value; } }

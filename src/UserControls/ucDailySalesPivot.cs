@@ -18,7 +18,7 @@ namespace FranchiseLens.UserControls
 
         public void LoadForm()
         {
-            // Data is loaded only when LoadForm is called; only the selected period is queried.
+            // Data is loaded by LoadForm and on each change of period tab; only the selected period is queried.
             mTabPage.LoadData();
         }
     }

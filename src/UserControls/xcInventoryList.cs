@@ -33,14 +33,15 @@ namespace FranchiseLens.UserControls
             mPersMgr = pPersMgr;
             mInventory = new EntityList<Inventory>();
             mInventoryBS.DataSource = mInventory;
+            // Restored once, so loading again keeps the columns as the user left them.
+            RestoreLayout();
         }
 
         /// <summary>
-        /// Restores the stored column layout, then loads the items.
+        /// Loads the items of the current company.
         /// </summary>
         public void LoadData()
         {
-            RestoreLayout();
             LoadFilterLists();
             LoadInventory();
         }
