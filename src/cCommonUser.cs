@@ -21,8 +21,8 @@ namespace FranchiseLens
         }
         public static bool CurrentCompanyChanged { get; set; }
         /// <summary>
-        /// Yields null when no user is signed in or the cast or lookup throws, because every
-        /// exception is swallowed.
+        /// Yields null when no user is signed in or the lookup throws, because every exception is
+        /// swallowed.
         /// </summary>
         public static Model.CorporateInfo CurrentCorporateInfo
         {
@@ -31,7 +31,7 @@ namespace FranchiseLens
                 Model.CorporateInfo aResult = null;
                 try
                 {
-                    aResult = ((Model.CorporateUserDataRow)CurrentUser).CorporateInfo;
+                    aResult = CurrentUser.CorporateInfo;
                 }
                 catch { }
                 return aResult;

@@ -13,8 +13,8 @@ namespace FranchiseLens.Helper_Classes
         public static Barcodes get_Single(PersistenceManager pPersMgr, Inventory pItem, string barcode)
         {
             RdbQuery query = new RdbQuery(typeof(Barcodes));
-            query.AddClause(BarcodesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, ((InventoryDataRow)pItem).CompanyCode);
-            query.AddClause(BarcodesDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, ((InventoryDataRow)pItem).ItemNum);
+            query.AddClause(BarcodesDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, pItem.CompanyCode);
+            query.AddClause(BarcodesDataRow.ItemNumEntityColumn, EntityQueryOp.EQ, pItem.ItemNum);
             query.AddClause(BarcodesDataRow.BarcodeEntityColumn, EntityQueryOp.EQ, barcode);
             return pPersMgr.GetEntity<Barcodes>(query, QueryStrategy.Normal);
         }
@@ -24,13 +24,12 @@ namespace FranchiseLens.Helper_Classes
         /// </summary>
         public static Barcodes CreateNewBarcode(PersistenceManager pPersMgr, Inventory pItem)
         {
-            return CreateNewBarcode(pPersMgr, pItem, cString.Trim(((InventoryDataRow)pItem).Sku));
+            return CreateNewBarcode(pPersMgr, pItem, cString.Trim(pItem.Sku));
         }
 
         public static Barcodes CreateNewBarcode(PersistenceManager pPersMgr, Inventory pItem, string barcode)
         {
-            InventoryDataRow item = (InventoryDataRow)pItem;
-            return Barcodes.Create(pPersMgr, item.CompanyCode, item.CorporateId, item.ItemNum, barcode);
+            return Barcodes.Create(pPersMgr, pItem.CompanyCode, pItem.CorporateId, pItem.ItemNum, barcode);
         }
 
         public static bool isNullEntity(Barcodes pItem)

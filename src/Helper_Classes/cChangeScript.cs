@@ -24,9 +24,7 @@ namespace FranchiseLens.Helper_Classes
 
 		private static string RpcCall(PersistenceManager mPersMgr, string script)
 		{
-			string result;
-			result = (string)mPersMgr.InvokeServerMethod(CompanyInfo.UpdateSchema, script);
-			return result;
+			return (string)mPersMgr.InvokeServerMethod(CompanyInfo.UpdateSchema, script);
 		}
 
 		public static void RunScripts(PersistenceManager mPersMgr)

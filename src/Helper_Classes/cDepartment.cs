@@ -31,7 +31,7 @@ namespace FranchiseLens.Helper_Classes
 
         public static bool isNullEntity(Departments pItem)
         {
-            return pItem == null || pItem.IsNullEntity || ((DepartmentsDataRow)pItem).CompanyCode == null;
+            return pItem == null || pItem.IsNullEntity || pItem.CompanyCode == null;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace FranchiseLens.Helper_Classes
 
 
             EntityList<CompanyInfo> tempList = new EntityList<CompanyInfo>();
-            tempList.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, ((CorporateInfo)cCommonUser.CurrentCorporateInfo).Id, queryStrategy));
+            tempList.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, cCommonUser.CurrentCorporateInfo.Id, queryStrategy));
             foreach (CompanyInfo vTemp in tempList)
             {
                 // First pass asks every store for its own first free code and keeps the highest
@@ -80,8 +80,8 @@ namespace FranchiseLens.Helper_Classes
             string tempSKU = "";
             long nextSku = 0;
             long maxCount = 0;
-            Nullable<Int64> vCompanyCode = ((CompanyInfo)pCompany).CompanyCode;
-            nextSku = ((CompanyInfo)pCompany).Inventories.Count;
+            Nullable<Int64> vCompanyCode = pCompany.CompanyCode;
+            nextSku = pCompany.Inventories.Count;
             maxCount = nextSku + 1000;
             bool myFound = false;
             while (myFound == false)
@@ -114,7 +114,7 @@ namespace FranchiseLens.Helper_Classes
         {
             string tempSKU = pTempSku;
             long maxCount = 0;
-            Nullable<Int64> vCompanyCode = ((CompanyInfo)pCompany).CompanyCode;
+            Nullable<Int64> vCompanyCode = pCompany.CompanyCode;
             maxCount = cConvert.ToInt64(pTempSku);
 
             bool myFound = false;
@@ -147,8 +147,8 @@ namespace FranchiseLens.Helper_Classes
             string tempSKU = "";
             long nextSku = 0;
             long maxCount = 0;
-            Nullable<Int64> vCompanyCode = ((CompanyInfo)cCommonUser.CurrentCompany).CompanyCode;
-            nextSku = ((CompanyInfo)cCommonUser.CurrentCompany).Inventories.Count;
+            Nullable<Int64> vCompanyCode = cCommonUser.CurrentCompany.CompanyCode;
+            nextSku = cCommonUser.CurrentCompany.Inventories.Count;
             maxCount = nextSku + 1000;
             tempSKU = maxCount.ToString();
             bool myFound = false;
@@ -181,15 +181,15 @@ namespace FranchiseLens.Helper_Classes
         {
             long nextSku = 0;
             long maxCount = 0;
-            Nullable<Int64> vCompanyCode = ((CompanyInfo)cCommonUser.CurrentCompany).CompanyCode;
-            nextSku = ((CompanyInfo)cCommonUser.CurrentCompany).Inventories.Count;
+            Nullable<Int64> vCompanyCode = cCommonUser.CurrentCompany.CompanyCode;
+            nextSku = cCommonUser.CurrentCompany.Inventories.Count;
             maxCount = nextSku + 1000;
             return GenerateNewSku_Corporate(pPersMgr, maxCount, excludeItemNum, queryStrategy);
         }
 
         /// <summary>
-        /// Counts up from mGenSku until no item or barcode in the head office holds the code. The
-        /// current user must be a CorporateUser or the cast throws.
+        /// Counts up from mGenSku until no item or barcode in the head office holds the code. A
+        /// user must be signed in, or reading its CorporateId throws.
         /// </summary>
         public static string GenerateNewSku_Corporate(IdeaBlade.Persistence.PersistenceManager pPersMgr, long mGenSku, Nullable<Int64> excludeItemNum, QueryStrategy queryStrategy)
         {
@@ -200,11 +200,11 @@ namespace FranchiseLens.Helper_Classes
                 myFound = true;
                 vNewSku = mGenSku.ToString();
 
-                Inventory existingItem = cPersistenceHelper.GetInventory_SingleCorp(pPersMgr, ((CorporateUser)cCommonUser.CurrentUser).CorporateId, vNewSku, queryStrategy);
+                Inventory existingItem = cPersistenceHelper.GetInventory_SingleCorp(pPersMgr, cCommonUser.CurrentUser.CorporateId, vNewSku, queryStrategy);
                 if (existingItem != null) myFound = false;
                 if (myFound == true)
                 {
-                    Barcodes vBarCodes = cPersistenceHelper.GetBarcodes_SingleExistingCorp(pPersMgr, ((CorporateUser)cCommonUser.CurrentUser).CorporateId, excludeItemNum, vNewSku, queryStrategy);
+                    Barcodes vBarCodes = cPersistenceHelper.GetBarcodes_SingleExistingCorp(pPersMgr, cCommonUser.CurrentUser.CorporateId, excludeItemNum, vNewSku, queryStrategy);
                     if (vBarCodes != null) myFound = false;
                 }
                 if (myFound == true)
@@ -249,8 +249,8 @@ namespace FranchiseLens.Helper_Classes
             EntityList<Inventory> tempList = new EntityList<Inventory>();
 
             RdbQuery myQuery = new RdbQuery(typeof(Inventory));
-            myQuery.AddClause(InventoryDataRow.CorpInvIdEntityColumn, EntityQueryOp.EQ, ((InventoryDataRow)bInventory).ItemNum);
-            myQuery.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.NE, ((InventoryDataRow)bInventory).CompanyCode);
+            myQuery.AddClause(InventoryDataRow.CorpInvIdEntityColumn, EntityQueryOp.EQ, bInventory.ItemNum);
+            myQuery.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.NE, bInventory.CompanyCode);
 
             tempList.ReplaceRange( pPersMgr.GetEntities<Inventory>(myQuery, queryStrategy));
 
@@ -264,9 +264,7 @@ namespace FranchiseLens.Helper_Classes
         /// </summary>
         public static Int64 GetNewSku(IdeaBlade.Persistence.PersistenceManager pPersMgr, CompanyInfo pCompany, Int64 nextSku)
         {
-            DateTime myStartTime = System.DateTime.Now;
-
-            nextSku = (long)pPersMgr.InvokeServerMethod(new ServerRpcPersistenceDelegate(Inventory.getNextSku), new object[] { (((CompanyInfo)pCompany).CompanyCode), (nextSku)});
+            nextSku = (long)pPersMgr.InvokeServerMethod(new ServerRpcPersistenceDelegate(Inventory.getNextSku), new object[] { (pCompany.CompanyCode), (nextSku)});
             InvSettings.Default.LastSysCreatedSku = cConvert.ToString(nextSku);
             InvSettings.Default.Save();
 
@@ -274,7 +272,6 @@ namespace FranchiseLens.Helper_Classes
         }
         public static Int64 GetNewSku(IdeaBlade.Persistence.PersistenceManager pPersMgr, Nullable<Int64> corpId, Nullable<Int64> companyCode)
         {
-            DateTime myStartTime = System.DateTime.Now;
             Int64 nextSku = 0;
             // With the non-short-circuit | this condition is true for any value, so the stored
             // setting is always converted; an unset setting reaches cConvert.ToInt64 as is.
@@ -302,11 +299,10 @@ namespace FranchiseLens.Helper_Classes
                 newSku = cConvert.ToInt64(InvSettings.Default.LastSysCreatedSku);
 
             EntityList<CompanyInfo> localItems = new EntityList<CompanyInfo>();
-            localItems.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, ((CorporateInfo)cCommonUser.CurrentCorporateInfo).Id, queryStrategy));
+            localItems.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, cCommonUser.CurrentCorporateInfo.Id, queryStrategy));
             foreach (CompanyInfo vTemp in localItems)
             {
-                int tempInvCount = GetCompanyInvCount(pPersMgr, ((CompanyInfo)vTemp).CompanyCode);
-                long tempCount = cConvert.ToInt64(tempInvCount);
+                int tempInvCount = GetCompanyInvCount(pPersMgr, vTemp.CompanyCode);
                 if (tempInvCount > newSku)
                 {
                     newSku = tempInvCount;
@@ -355,7 +351,7 @@ namespace FranchiseLens.Helper_Classes
 
                 // Now check locally for the sku
                 IdeaBlade.Persistence.Rdb.RdbQuery query = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(Inventory));
-                query.AddClause(InventoryDataRow.CompanyCodeEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, ((CompanyInfo)pCompany).CompanyCode);
+                query.AddClause(InventoryDataRow.CompanyCodeEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, pCompany.CompanyCode);
                 query.AddClause(InventoryDataRow.SkuEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, SkuCode);
                 Inventory list01 = pPersMgr.GetEntity<Inventory>(query, QueryStrategy.Normal);
                 // A null result, a null entity or a row without a store code all count as free,
@@ -378,31 +374,31 @@ namespace FranchiseLens.Helper_Classes
             try
             {
                 tempRetValue = null;
-                switch (cConvert.ToInt(((CorporateInfo)cCommonUser.CurrentCorporateInfo).FranchiseePriceLevel))
+                switch (cConvert.ToInt(cCommonUser.CurrentCorporateInfo.FranchiseePriceLevel))
                 {
                     case 1:
-                        tempRetValue = ((InventoryDataRow)pItem).PriceLevel1;
+                        tempRetValue = pItem.PriceLevel1;
                         break;
                     case 2:
-                        tempRetValue = ((InventoryDataRow)pItem).PriceLevel2;
+                        tempRetValue = pItem.PriceLevel2;
                         break;
                     case 3:
-                        tempRetValue = ((InventoryDataRow)pItem).PriceLevel3;
+                        tempRetValue = pItem.PriceLevel3;
                         break;
                     case 4:
-                        tempRetValue = ((InventoryDataRow)pItem).PriceLevel4;
+                        tempRetValue = pItem.PriceLevel4;
                         break;
                     case 5:
-                        tempRetValue = ((InventoryDataRow)pItem).PriceLevel5;
+                        tempRetValue = pItem.PriceLevel5;
                         break;
                     default:
-                        tempRetValue = ((InventoryDataRow)pItem).Price;
+                        tempRetValue = pItem.Price;
                         break;
                 }
             }
             catch
             {
-                tempRetValue = ((InventoryDataRow)pItem).Price;
+                tempRetValue = pItem.Price;
             }
 
             return tempRetValue;
@@ -415,8 +411,8 @@ namespace FranchiseLens.Helper_Classes
         public static bool isNullEntity(Inventory pItem)
         {
             if (pItem == null) return true;
-            else if (((Inventory)pItem).IsNullEntity) return true;
-            else if (((InventoryDataRow)pItem).CompanyCode == null) return true;
+            else if (pItem.IsNullEntity) return true;
+            else if (pItem.CompanyCode == null) return true;
 
             return false;
         }
@@ -470,12 +466,10 @@ namespace FranchiseLens.Helper_Classes
             int vCounter = 0;
             int totalItems = list01.Count();
             EntityList<Inventory> tempList02 = new EntityList<Inventory>();
-            foreach (Inventory vTemp01 in list01)
+            foreach (Inventory vCorpItem in list01)
             {
                 vCounter++;
                 cProgressBox.UpdateProgress(vCounter, totalItems, string.Format("Pushing Prices, Page {0}", pageId)); 
-
-                Inventory vCorpItem = (Inventory)vTemp01;
 
                 tempList02.ReplaceRange( getCorpChildItems(pPersMgr, vCorpItem, QueryStrategy.Normal));
                 foreach (Inventory vTemp02 in tempList02)
@@ -501,108 +495,108 @@ namespace FranchiseLens.Helper_Classes
             decimal vPrice;
 
             // copy the fields from parent to child
-            if (((InventoryDataRow)childItem).AllowSales != ((InventoryDataRow)parentItem).AllowSales) ((InventoryDataRow)childItem).AllowSales = ((InventoryDataRow)parentItem).AllowSales;
-            if (((InventoryDataRow)childItem).AllowSalesOrder != ((InventoryDataRow)parentItem).AllowSalesOrder) ((InventoryDataRow)childItem).AllowSalesOrder = ((InventoryDataRow)parentItem).AllowSalesOrder;
-            if (((InventoryDataRow)childItem).AllowServiceOrder != ((InventoryDataRow)parentItem).AllowServiceOrder) ((InventoryDataRow)childItem).AllowServiceOrder = ((InventoryDataRow)parentItem).AllowServiceOrder;
-            if (((InventoryDataRow)childItem).AllowStorePrice != ((InventoryDataRow)parentItem).AllowStorePrice) ((InventoryDataRow)childItem).AllowStorePrice = ((InventoryDataRow)parentItem).AllowStorePrice;
-            if (((InventoryDataRow)childItem).ApplyRestockingFee != ((InventoryDataRow)parentItem).ApplyRestockingFee) ((InventoryDataRow)childItem).ApplyRestockingFee = ((InventoryDataRow)parentItem).ApplyRestockingFee;
-            if (((InventoryDataRow)childItem).Attribute != ((InventoryDataRow)parentItem).Attribute) ((InventoryDataRow)childItem).Attribute = ((InventoryDataRow)parentItem).Attribute;
-            if (((InventoryDataRow)childItem).Attribute2 != ((InventoryDataRow)parentItem).Attribute2) ((InventoryDataRow)childItem).Attribute2 = ((InventoryDataRow)parentItem).Attribute2;
-            if (((InventoryDataRow)childItem).CorpInvId != ((InventoryDataRow)parentItem).ItemNum) ((InventoryDataRow)childItem).CorpInvId = ((InventoryDataRow)parentItem).ItemNum;
-            if (((InventoryDataRow)childItem).CorporateId != null) ((InventoryDataRow)childItem).CorporateId = null;
+            if (childItem.AllowSales != parentItem.AllowSales) childItem.AllowSales = parentItem.AllowSales;
+            if (childItem.AllowSalesOrder != parentItem.AllowSalesOrder) childItem.AllowSalesOrder = parentItem.AllowSalesOrder;
+            if (childItem.AllowServiceOrder != parentItem.AllowServiceOrder) childItem.AllowServiceOrder = parentItem.AllowServiceOrder;
+            if (childItem.AllowStorePrice != parentItem.AllowStorePrice) childItem.AllowStorePrice = parentItem.AllowStorePrice;
+            if (childItem.ApplyRestockingFee != parentItem.ApplyRestockingFee) childItem.ApplyRestockingFee = parentItem.ApplyRestockingFee;
+            if (childItem.Attribute != parentItem.Attribute) childItem.Attribute = parentItem.Attribute;
+            if (childItem.Attribute2 != parentItem.Attribute2) childItem.Attribute2 = parentItem.Attribute2;
+            if (childItem.CorpInvId != parentItem.ItemNum) childItem.CorpInvId = parentItem.ItemNum;
+            if (childItem.CorporateId != null) childItem.CorporateId = null;
 
             // Store cost is the head-office price at the franchisee price level, with level 0 or
             // any unknown level meaning the head-office cost. If reading the level throws, the
             // cost set just above stays.
-            vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).Cost);
+            vPrice = cConvert.ToDecimal(parentItem.Cost);
             try
             {
-                switch (cConvert.ToInt(((CorporateInfo)cCommonUser.CurrentCorporateInfo).FranchiseePriceLevel))
+                switch (cConvert.ToInt(cCommonUser.CurrentCorporateInfo.FranchiseePriceLevel))
                 {
                     case 0:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).Cost);
+                        vPrice = cConvert.ToDecimal(parentItem.Cost);
                         break;
                     case 1:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).PriceLevel1);
+                        vPrice = cConvert.ToDecimal(parentItem.PriceLevel1);
                         break;
                     case 2:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).PriceLevel2);
+                        vPrice = cConvert.ToDecimal(parentItem.PriceLevel2);
                         break;
                     case 3:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).PriceLevel3);
+                        vPrice = cConvert.ToDecimal(parentItem.PriceLevel3);
                         break;
                     case 4:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).PriceLevel4);
+                        vPrice = cConvert.ToDecimal(parentItem.PriceLevel4);
                         break;
                     case 5:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).PriceLevel5);
+                        vPrice = cConvert.ToDecimal(parentItem.PriceLevel5);
                         break;
                     default:
-                        vPrice = cConvert.ToDecimal(((InventoryDataRow)parentItem).Cost);
+                        vPrice = cConvert.ToDecimal(parentItem.Cost);
                         break;
                 }
             }
             catch
             { }
-            if (((InventoryDataRow)childItem).Cost != vPrice) ((InventoryDataRow)childItem).Cost = vPrice;
-            if (((InventoryDataRow)childItem).DefaultReturnType != ((InventoryDataRow)parentItem).DefaultReturnType) ((InventoryDataRow)childItem).DefaultReturnType = ((InventoryDataRow)parentItem).DefaultReturnType;
-            if (((InventoryDataRow)childItem).Description != ((InventoryDataRow)parentItem).Description) ((InventoryDataRow)childItem).Description = ((InventoryDataRow)parentItem).Description;
-            if (((InventoryDataRow)childItem).Description2 != ((InventoryDataRow)parentItem).Description2) ((InventoryDataRow)childItem).Description2 = ((InventoryDataRow)parentItem).Description2;
-            if (((InventoryDataRow)childItem).Description3 != ((InventoryDataRow)parentItem).Description3) ((InventoryDataRow)childItem).Description3 = ((InventoryDataRow)parentItem).Description3;
-            if (((InventoryDataRow)childItem).Description4 != ((InventoryDataRow)parentItem).Description4) ((InventoryDataRow)childItem).Description4 = ((InventoryDataRow)parentItem).Description4;
-            if (((InventoryDataRow)childItem).EmpSpiffAmt != ((InventoryDataRow)parentItem).EmpSpiffAmt) ((InventoryDataRow)childItem).EmpSpiffAmt = ((InventoryDataRow)parentItem).EmpSpiffAmt;
-            if (((InventoryDataRow)childItem).EnforceSN != ((InventoryDataRow)parentItem).EnforceSN) ((InventoryDataRow)childItem).EnforceSN = ((InventoryDataRow)parentItem).EnforceSN;
-            if (((InventoryDataRow)childItem).Inactive != ((InventoryDataRow)parentItem).Inactive) ((InventoryDataRow)childItem).Inactive = ((InventoryDataRow)parentItem).Inactive;
-            if (((InventoryDataRow)childItem).InactiveLocked != ((InventoryDataRow)parentItem).InactiveLocked) ((InventoryDataRow)childItem).InactiveLocked = ((InventoryDataRow)parentItem).InactiveLocked;
-            if (((InventoryDataRow)childItem).InitialPrice != ((InventoryDataRow)parentItem).InitialPrice) ((InventoryDataRow)childItem).InitialPrice = ((InventoryDataRow)parentItem).InitialPrice;
-            if (((InventoryDataRow)childItem).InitialPriceLocked != ((InventoryDataRow)parentItem).InitialPriceLocked) ((InventoryDataRow)childItem).InitialPriceLocked = ((InventoryDataRow)parentItem).InitialPriceLocked;
-            if (((InventoryDataRow)childItem).InvWebFieldId != ((InventoryDataRow)parentItem).InvWebFieldId) ((InventoryDataRow)childItem).InvWebFieldId = ((InventoryDataRow)parentItem).InvWebFieldId;
-            if (((InventoryDataRow)childItem).IsARPayment != ((InventoryDataRow)parentItem).IsARPayment) ((InventoryDataRow)childItem).IsARPayment = ((InventoryDataRow)parentItem).IsARPayment;
-            if (((InventoryDataRow)childItem).IsFlashItem != ((InventoryDataRow)parentItem).IsFlashItem) ((InventoryDataRow)childItem).IsFlashItem = ((InventoryDataRow)parentItem).IsFlashItem;
-            if (((InventoryDataRow)childItem).IsFoodItem != ((InventoryDataRow)parentItem).IsFoodItem) ((InventoryDataRow)childItem).IsFoodItem = ((InventoryDataRow)parentItem).IsFoodItem;
-            if (((InventoryDataRow)childItem).IsKit != ((InventoryDataRow)parentItem).IsKit) ((InventoryDataRow)childItem).IsKit = ((InventoryDataRow)parentItem).IsKit;
-            if (((InventoryDataRow)childItem).IsNonInventory != ((InventoryDataRow)parentItem).IsNonInventory) ((InventoryDataRow)childItem).IsNonInventory = ((InventoryDataRow)parentItem).IsNonInventory;
-            if (((InventoryDataRow)childItem).IsPackage != ((InventoryDataRow)parentItem).IsPackage) ((InventoryDataRow)childItem).IsPackage = ((InventoryDataRow)parentItem).IsPackage;
-            if (((InventoryDataRow)childItem).IsStyleMainItem != ((InventoryDataRow)parentItem).IsStyleMainItem) ((InventoryDataRow)childItem).IsStyleMainItem = ((InventoryDataRow)parentItem).IsStyleMainItem;
-            if (((InventoryDataRow)childItem).IsTaxable != ((InventoryDataRow)parentItem).IsTaxable) ((InventoryDataRow)childItem).IsTaxable = ((InventoryDataRow)parentItem).IsTaxable;
-            if (((InventoryDataRow)childItem).IsUOMSubItem != ((InventoryDataRow)parentItem).IsUOMSubItem) ((InventoryDataRow)childItem).IsUOMSubItem = ((InventoryDataRow)parentItem).IsUOMSubItem;
-            if (((InventoryDataRow)childItem).IsWebItem != ((InventoryDataRow)parentItem).IsWebItem) ((InventoryDataRow)childItem).IsWebItem = ((InventoryDataRow)parentItem).IsWebItem;
-            if (((InventoryDataRow)childItem).IsWebOnly != ((InventoryDataRow)parentItem).IsWebOnly) ((InventoryDataRow)childItem).IsWebOnly = ((InventoryDataRow)parentItem).IsWebOnly;
-            ((InventoryDataRow)childItem).Margin = ((InventoryDataRow)parentItem).Margin;
-            ((InventoryDataRow)childItem).MarkupCost = ((InventoryDataRow)parentItem).MarkupCost;
-            ((InventoryDataRow)childItem).MarkupCostMaintain = ((InventoryDataRow)parentItem).MarkupCostMaintain;
-            ((InventoryDataRow)childItem).MarkupCostPerc = ((InventoryDataRow)parentItem).MarkupCostPerc;
-            ((InventoryDataRow)childItem).Max = ((InventoryDataRow)parentItem).Max;
-            ((InventoryDataRow)childItem).MfgPartNum = ((InventoryDataRow)parentItem).MfgPartNum;
-            ((InventoryDataRow)childItem).Min = ((InventoryDataRow)parentItem).Min;
-            if (((InventoryDataRow)childItem).MinPrice != ((InventoryDataRow)parentItem).MinPrice) ((InventoryDataRow)childItem).MinPrice = ((InventoryDataRow)parentItem).MinPrice;
-            ((InventoryDataRow)childItem).Msrp = ((InventoryDataRow)parentItem).Msrp;
-            ((InventoryDataRow)childItem).Noncommission = ((InventoryDataRow)parentItem).Noncommission;
-            ((InventoryDataRow)childItem).Nondiscount = ((InventoryDataRow)parentItem).Nondiscount;
-            ((InventoryDataRow)childItem).NonReturnable = ((InventoryDataRow)parentItem).NonReturnable;
-            ((InventoryDataRow)childItem).Notes = ((InventoryDataRow)parentItem).Notes;
-            ((InventoryDataRow)childItem).NotesInternal = ((InventoryDataRow)parentItem).NotesInternal;
-            ((InventoryDataRow)childItem).Price = ((InventoryDataRow)parentItem).Price;
-            ((InventoryDataRow)childItem).PriceLevel1 = ((InventoryDataRow)parentItem).PriceLevel1;
-            ((InventoryDataRow)childItem).PriceLevel2 = ((InventoryDataRow)parentItem).PriceLevel2;
-            ((InventoryDataRow)childItem).PriceLevel3 = ((InventoryDataRow)parentItem).PriceLevel3;
-            ((InventoryDataRow)childItem).PriceLevel4 = ((InventoryDataRow)parentItem).PriceLevel4;
-            ((InventoryDataRow)childItem).PriceLevel5 = ((InventoryDataRow)parentItem).PriceLevel5;
-            ((InventoryDataRow)childItem).PriceLocked = ((InventoryDataRow)parentItem).PriceLocked;
-            ((InventoryDataRow)childItem).SellByWeight = ((InventoryDataRow)parentItem).SellByWeight;
-            ((InventoryDataRow)childItem).SellByWeightUnit = ((InventoryDataRow)parentItem).SellByWeightUnit;
-            ((InventoryDataRow)childItem).Size = ((InventoryDataRow)parentItem).Size;
-            ((InventoryDataRow)childItem).TempQty = ((InventoryDataRow)parentItem).TempQty;
-            ((InventoryDataRow)childItem).Udf1 = ((InventoryDataRow)parentItem).Udf1;
-            ((InventoryDataRow)childItem).Udf2 = ((InventoryDataRow)parentItem).Udf2;
-            ((InventoryDataRow)childItem).Udf3 = ((InventoryDataRow)parentItem).Udf3;
-            ((InventoryDataRow)childItem).Udf4 = ((InventoryDataRow)parentItem).Udf4;
-            ((InventoryDataRow)childItem).Udf5 = ((InventoryDataRow)parentItem).Udf5;
-            ((InventoryDataRow)childItem).UOMDescription = ((InventoryDataRow)parentItem).UOMDescription;
-            ((InventoryDataRow)childItem).UOMQtyMultiplyer = ((InventoryDataRow)parentItem).UOMQtyMultiplyer;
-            ((InventoryDataRow)childItem).UseUnitOfMeasure = ((InventoryDataRow)parentItem).UseUnitOfMeasure;
-            ((InventoryDataRow)childItem).UseUOMPrompt = ((InventoryDataRow)parentItem).UseUOMPrompt;
-            if (((InventoryDataRow)childItem).VendorItemNum != ((InventoryDataRow)parentItem).VendorItemNum) ((InventoryDataRow)childItem).VendorItemNum = ((InventoryDataRow)parentItem).VendorItemNum;
+            if (childItem.Cost != vPrice) childItem.Cost = vPrice;
+            if (childItem.DefaultReturnType != parentItem.DefaultReturnType) childItem.DefaultReturnType = parentItem.DefaultReturnType;
+            if (childItem.Description != parentItem.Description) childItem.Description = parentItem.Description;
+            if (childItem.Description2 != parentItem.Description2) childItem.Description2 = parentItem.Description2;
+            if (childItem.Description3 != parentItem.Description3) childItem.Description3 = parentItem.Description3;
+            if (childItem.Description4 != parentItem.Description4) childItem.Description4 = parentItem.Description4;
+            if (childItem.EmpSpiffAmt != parentItem.EmpSpiffAmt) childItem.EmpSpiffAmt = parentItem.EmpSpiffAmt;
+            if (childItem.EnforceSN != parentItem.EnforceSN) childItem.EnforceSN = parentItem.EnforceSN;
+            if (childItem.Inactive != parentItem.Inactive) childItem.Inactive = parentItem.Inactive;
+            if (childItem.InactiveLocked != parentItem.InactiveLocked) childItem.InactiveLocked = parentItem.InactiveLocked;
+            if (childItem.InitialPrice != parentItem.InitialPrice) childItem.InitialPrice = parentItem.InitialPrice;
+            if (childItem.InitialPriceLocked != parentItem.InitialPriceLocked) childItem.InitialPriceLocked = parentItem.InitialPriceLocked;
+            if (childItem.InvWebFieldId != parentItem.InvWebFieldId) childItem.InvWebFieldId = parentItem.InvWebFieldId;
+            if (childItem.IsARPayment != parentItem.IsARPayment) childItem.IsARPayment = parentItem.IsARPayment;
+            if (childItem.IsFlashItem != parentItem.IsFlashItem) childItem.IsFlashItem = parentItem.IsFlashItem;
+            if (childItem.IsFoodItem != parentItem.IsFoodItem) childItem.IsFoodItem = parentItem.IsFoodItem;
+            if (childItem.IsKit != parentItem.IsKit) childItem.IsKit = parentItem.IsKit;
+            if (childItem.IsNonInventory != parentItem.IsNonInventory) childItem.IsNonInventory = parentItem.IsNonInventory;
+            if (childItem.IsPackage != parentItem.IsPackage) childItem.IsPackage = parentItem.IsPackage;
+            if (childItem.IsStyleMainItem != parentItem.IsStyleMainItem) childItem.IsStyleMainItem = parentItem.IsStyleMainItem;
+            if (childItem.IsTaxable != parentItem.IsTaxable) childItem.IsTaxable = parentItem.IsTaxable;
+            if (childItem.IsUOMSubItem != parentItem.IsUOMSubItem) childItem.IsUOMSubItem = parentItem.IsUOMSubItem;
+            if (childItem.IsWebItem != parentItem.IsWebItem) childItem.IsWebItem = parentItem.IsWebItem;
+            if (childItem.IsWebOnly != parentItem.IsWebOnly) childItem.IsWebOnly = parentItem.IsWebOnly;
+            childItem.Margin = parentItem.Margin;
+            childItem.MarkupCost = parentItem.MarkupCost;
+            childItem.MarkupCostMaintain = parentItem.MarkupCostMaintain;
+            childItem.MarkupCostPerc = parentItem.MarkupCostPerc;
+            childItem.Max = parentItem.Max;
+            childItem.MfgPartNum = parentItem.MfgPartNum;
+            childItem.Min = parentItem.Min;
+            if (childItem.MinPrice != parentItem.MinPrice) childItem.MinPrice = parentItem.MinPrice;
+            childItem.Msrp = parentItem.Msrp;
+            childItem.Noncommission = parentItem.Noncommission;
+            childItem.Nondiscount = parentItem.Nondiscount;
+            childItem.NonReturnable = parentItem.NonReturnable;
+            childItem.Notes = parentItem.Notes;
+            childItem.NotesInternal = parentItem.NotesInternal;
+            childItem.Price = parentItem.Price;
+            childItem.PriceLevel1 = parentItem.PriceLevel1;
+            childItem.PriceLevel2 = parentItem.PriceLevel2;
+            childItem.PriceLevel3 = parentItem.PriceLevel3;
+            childItem.PriceLevel4 = parentItem.PriceLevel4;
+            childItem.PriceLevel5 = parentItem.PriceLevel5;
+            childItem.PriceLocked = parentItem.PriceLocked;
+            childItem.SellByWeight = parentItem.SellByWeight;
+            childItem.SellByWeightUnit = parentItem.SellByWeightUnit;
+            childItem.Size = parentItem.Size;
+            childItem.TempQty = parentItem.TempQty;
+            childItem.Udf1 = parentItem.Udf1;
+            childItem.Udf2 = parentItem.Udf2;
+            childItem.Udf3 = parentItem.Udf3;
+            childItem.Udf4 = parentItem.Udf4;
+            childItem.Udf5 = parentItem.Udf5;
+            childItem.UOMDescription = parentItem.UOMDescription;
+            childItem.UOMQtyMultiplyer = parentItem.UOMQtyMultiplyer;
+            childItem.UseUnitOfMeasure = parentItem.UseUnitOfMeasure;
+            childItem.UseUOMPrompt = parentItem.UseUOMPrompt;
+            if (childItem.VendorItemNum != parentItem.VendorItemNum) childItem.VendorItemNum = parentItem.VendorItemNum;
         }
         /// <summary>
         /// Adds one to the cached item count of a store after an item is created. Stores not yet
@@ -636,56 +630,56 @@ namespace FranchiseLens.Helper_Classes
             Departments vDept = cDepartment.getCreate_Single(pPersMgr, vCompany.CompanyCode, vInventory.DepartmentName, QueryStrategy.Normal);
             if (cDepartment.isNullEntity(vDept) == false)
             {
-                ((InventoryDataRow)newItem).DepartmentCode = ((DepartmentsDataRow)vDept).DepartmentCode;
+                newItem.DepartmentCode = vDept.DepartmentCode;
                 if (vDept.RowState == System.Data.DataRowState.Added || vDept.RowState == System.Data.DataRowState.Modified)
                     retEntities.Add(vDept);
             }
             Categories vCat = cCategory.getCreate_Single(pPersMgr, vCompany.CompanyCode, vInventory.CategoryName, QueryStrategy.Normal);
             if (cCategory.isNullEntity(vCat) == false)
             {
-                ((InventoryDataRow)newItem).CategoryCode = ((CategoriesDataRow)vCat).CategoryCode;
+                newItem.CategoryCode = vCat.CategoryCode;
                 // A category without a department takes the store department found above; this
                 // reads vDept even when that lookup gave a null entity.
-                if ( ((CategoriesDataRow)vCat).DepartmentCode == null ) ((CategoriesDataRow)vCat).DepartmentCode = ((DepartmentsDataRow)vDept).DepartmentCode;
+                if ( vCat.DepartmentCode == null ) vCat.DepartmentCode = vDept.DepartmentCode;
                 if (vCat.RowState == System.Data.DataRowState.Added || vCat.RowState == System.Data.DataRowState.Modified)
                     retEntities.Add(vCat);
             }
             Vendor vVendor = cVendor.getCreate_Single(pPersMgr, vCompany.CompanyCode, vInventory.VendorName, QueryStrategy.Normal);
             if (cVendor.isNullEntity(vVendor) == false)
             {
-                ((InventoryDataRow)newItem).VendorCode = ((VendorDataRow)vVendor).VendorCode;
+                newItem.VendorCode = vVendor.VendorCode;
                 if (vVendor.RowState == System.Data.DataRowState.Added || vVendor.RowState == System.Data.DataRowState.Modified)
                     retEntities.Add(vVendor);
             }
-            if (((InventoryDataRow)newItem).Attribute != ((InventoryDataRow)vInventory).Attribute) ((InventoryDataRow)newItem).Attribute = ((InventoryDataRow)vInventory).Attribute;
-            if (((InventoryDataRow)newItem).Attribute2 != ((InventoryDataRow)vInventory).Attribute2) ((InventoryDataRow)newItem).Attribute2 = ((InventoryDataRow)vInventory).Attribute2;
-            if (((InventoryDataRow)newItem).Attribute2Locked != ((InventoryDataRow)vInventory).Attribute2Locked) ((InventoryDataRow)newItem).Attribute2Locked = ((InventoryDataRow)vInventory).Attribute2Locked;
-            if (((InventoryDataRow)newItem).AttributeLocked != ((InventoryDataRow)vInventory).AttributeLocked) ((InventoryDataRow)newItem).AttributeLocked = ((InventoryDataRow)vInventory).AttributeLocked;
+            if (newItem.Attribute != vInventory.Attribute) newItem.Attribute = vInventory.Attribute;
+            if (newItem.Attribute2 != vInventory.Attribute2) newItem.Attribute2 = vInventory.Attribute2;
+            if (newItem.Attribute2Locked != vInventory.Attribute2Locked) newItem.Attribute2Locked = vInventory.Attribute2Locked;
+            if (newItem.AttributeLocked != vInventory.AttributeLocked) newItem.AttributeLocked = vInventory.AttributeLocked;
 
             // Store cost is the head-office price at the franchisee level, not the head-office
             // cost.
             Nullable<decimal> vPrice = getPrice_Franchisee(vInventory);
-            if (((InventoryDataRow)newItem).Cost != vPrice) ((InventoryDataRow)newItem).Cost = vPrice;
-            if (((InventoryDataRow)newItem).CostLocked != ((InventoryDataRow)vInventory).CostLocked) ((InventoryDataRow)newItem).CostLocked = ((InventoryDataRow)vInventory).CostLocked;
+            if (newItem.Cost != vPrice) newItem.Cost = vPrice;
+            if (newItem.CostLocked != vInventory.CostLocked) newItem.CostLocked = vInventory.CostLocked;
 
-            if (((InventoryDataRow)newItem).Description != ((InventoryDataRow)vInventory).Description) ((InventoryDataRow)newItem).Description = ((InventoryDataRow)vInventory).Description;
-            if (((InventoryDataRow)newItem).Description2 != ((InventoryDataRow)vInventory).Description2) ((InventoryDataRow)newItem).Description2 = ((InventoryDataRow)vInventory).Description2;
-            if (((InventoryDataRow)newItem).Description2Locked != ((InventoryDataRow)vInventory).Description2Locked) ((InventoryDataRow)newItem).Description2Locked = ((InventoryDataRow)vInventory).Description2Locked;
-            if (((InventoryDataRow)newItem).Description3 != ((InventoryDataRow)vInventory).Description3) ((InventoryDataRow)newItem).Description3 = ((InventoryDataRow)vInventory).Description3;
-            if (((InventoryDataRow)newItem).Description3Locked != ((InventoryDataRow)vInventory).Description3Locked) ((InventoryDataRow)newItem).Description3Locked = ((InventoryDataRow)vInventory).Description3Locked;
-            if (((InventoryDataRow)newItem).Description4 != ((InventoryDataRow)vInventory).Description4) ((InventoryDataRow)newItem).Description4 = ((InventoryDataRow)vInventory).Description4;
-            if (((InventoryDataRow)newItem).Description4Locked != ((InventoryDataRow)vInventory).Description4Locked) ((InventoryDataRow)newItem).Description4Locked = ((InventoryDataRow)vInventory).Description4Locked;
-            if (((InventoryDataRow)newItem).DescriptionLocked != ((InventoryDataRow)vInventory).DescriptionLocked) ((InventoryDataRow)newItem).DescriptionLocked = ((InventoryDataRow)vInventory).DescriptionLocked;
+            if (newItem.Description != vInventory.Description) newItem.Description = vInventory.Description;
+            if (newItem.Description2 != vInventory.Description2) newItem.Description2 = vInventory.Description2;
+            if (newItem.Description2Locked != vInventory.Description2Locked) newItem.Description2Locked = vInventory.Description2Locked;
+            if (newItem.Description3 != vInventory.Description3) newItem.Description3 = vInventory.Description3;
+            if (newItem.Description3Locked != vInventory.Description3Locked) newItem.Description3Locked = vInventory.Description3Locked;
+            if (newItem.Description4 != vInventory.Description4) newItem.Description4 = vInventory.Description4;
+            if (newItem.Description4Locked != vInventory.Description4Locked) newItem.Description4Locked = vInventory.Description4Locked;
+            if (newItem.DescriptionLocked != vInventory.DescriptionLocked) newItem.DescriptionLocked = vInventory.DescriptionLocked;
 
-            if (((InventoryDataRow)newItem).Size != ((InventoryDataRow)vInventory).Size) ((InventoryDataRow)newItem).Size = ((InventoryDataRow)vInventory).Size;
-            if (((InventoryDataRow)newItem).SizeLocked != ((InventoryDataRow)vInventory).SizeLocked) ((InventoryDataRow)newItem).SizeLocked = ((InventoryDataRow)vInventory).SizeLocked;
+            if (newItem.Size != vInventory.Size) newItem.Size = vInventory.Size;
+            if (newItem.SizeLocked != vInventory.SizeLocked) newItem.SizeLocked = vInventory.SizeLocked;
 
-            if (((InventoryDataRow)newItem).Price != ((InventoryDataRow)vInventory).Price) ((InventoryDataRow)newItem).Price = ((InventoryDataRow)vInventory).Price;
-            if (((InventoryDataRow)newItem).PriceLevel1 != ((InventoryDataRow)vInventory).PriceLevel1) ((InventoryDataRow)newItem).PriceLevel1 = ((InventoryDataRow)vInventory).PriceLevel1;
-            if (((InventoryDataRow)newItem).PriceLevel2 != ((InventoryDataRow)vInventory).PriceLevel2) ((InventoryDataRow)newItem).PriceLevel2 = ((InventoryDataRow)vInventory).PriceLevel2;
-            if (((InventoryDataRow)newItem).PriceLevel3 != ((InventoryDataRow)vInventory).PriceLevel3) ((InventoryDataRow)newItem).PriceLevel3 = ((InventoryDataRow)vInventory).PriceLevel3;
-            if (((InventoryDataRow)newItem).PriceLevel4 != ((InventoryDataRow)vInventory).PriceLevel4) ((InventoryDataRow)newItem).PriceLevel4 = ((InventoryDataRow)vInventory).PriceLevel4;
-            if (((InventoryDataRow)newItem).PriceLevel5 != ((InventoryDataRow)vInventory).PriceLevel5) ((InventoryDataRow)newItem).PriceLevel5 = ((InventoryDataRow)vInventory).PriceLevel5;
+            if (newItem.Price != vInventory.Price) newItem.Price = vInventory.Price;
+            if (newItem.PriceLevel1 != vInventory.PriceLevel1) newItem.PriceLevel1 = vInventory.PriceLevel1;
+            if (newItem.PriceLevel2 != vInventory.PriceLevel2) newItem.PriceLevel2 = vInventory.PriceLevel2;
+            if (newItem.PriceLevel3 != vInventory.PriceLevel3) newItem.PriceLevel3 = vInventory.PriceLevel3;
+            if (newItem.PriceLevel4 != vInventory.PriceLevel4) newItem.PriceLevel4 = vInventory.PriceLevel4;
+            if (newItem.PriceLevel5 != vInventory.PriceLevel5) newItem.PriceLevel5 = vInventory.PriceLevel5;
 
             return retEntities;
         }
@@ -700,15 +694,15 @@ namespace FranchiseLens.Helper_Classes
             EntityList<Entity> retEntities = new EntityList<Entity>();
 
             Nullable<decimal> vPrice = getPrice_Franchisee(vInventory);
-            if (((InventoryDataRow)newItem).Cost != vPrice) ((InventoryDataRow)newItem).Cost = vPrice;
-            if (((InventoryDataRow)newItem).CostLocked != ((InventoryDataRow)vInventory).CostLocked) ((InventoryDataRow)newItem).CostLocked = ((InventoryDataRow)vInventory).CostLocked;
+            if (newItem.Cost != vPrice) newItem.Cost = vPrice;
+            if (newItem.CostLocked != vInventory.CostLocked) newItem.CostLocked = vInventory.CostLocked;
 
-            if (((InventoryDataRow)newItem).Price != ((InventoryDataRow)vInventory).Price) ((InventoryDataRow)newItem).Price = ((InventoryDataRow)vInventory).Price;
-            if (((InventoryDataRow)newItem).PriceLevel1 != ((InventoryDataRow)vInventory).PriceLevel1) ((InventoryDataRow)newItem).PriceLevel1 = ((InventoryDataRow)vInventory).PriceLevel1;
-            if (((InventoryDataRow)newItem).PriceLevel2 != ((InventoryDataRow)vInventory).PriceLevel2) ((InventoryDataRow)newItem).PriceLevel2 = ((InventoryDataRow)vInventory).PriceLevel2;
-            if (((InventoryDataRow)newItem).PriceLevel3 != ((InventoryDataRow)vInventory).PriceLevel3) ((InventoryDataRow)newItem).PriceLevel3 = ((InventoryDataRow)vInventory).PriceLevel3;
-            if (((InventoryDataRow)newItem).PriceLevel4 != ((InventoryDataRow)vInventory).PriceLevel4) ((InventoryDataRow)newItem).PriceLevel4 = ((InventoryDataRow)vInventory).PriceLevel4;
-            if (((InventoryDataRow)newItem).PriceLevel5 != ((InventoryDataRow)vInventory).PriceLevel5) ((InventoryDataRow)newItem).PriceLevel5 = ((InventoryDataRow)vInventory).PriceLevel5;
+            if (newItem.Price != vInventory.Price) newItem.Price = vInventory.Price;
+            if (newItem.PriceLevel1 != vInventory.PriceLevel1) newItem.PriceLevel1 = vInventory.PriceLevel1;
+            if (newItem.PriceLevel2 != vInventory.PriceLevel2) newItem.PriceLevel2 = vInventory.PriceLevel2;
+            if (newItem.PriceLevel3 != vInventory.PriceLevel3) newItem.PriceLevel3 = vInventory.PriceLevel3;
+            if (newItem.PriceLevel4 != vInventory.PriceLevel4) newItem.PriceLevel4 = vInventory.PriceLevel4;
+            if (newItem.PriceLevel5 != vInventory.PriceLevel5) newItem.PriceLevel5 = vInventory.PriceLevel5;
 
             return retEntities;
         }

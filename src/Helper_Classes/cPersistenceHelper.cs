@@ -52,7 +52,7 @@ namespace FranchiseLens.Helper_Classes
         public static CompanyInfo GetCompanyInfo_SingleCorpCompany(PersistenceManager pPersMgr, QueryStrategy queryStrategy)
         {
             RdbQuery query = new RdbQuery(typeof(CompanyInfo));
-            query.AddClause(CompanyInfoDataRow.CorporateIdEntityColumn, EntityQueryOp.EQ, ((CorporateUserDataRow)cCommonUser.CurrentUser).CorporateId);
+            query.AddClause(CompanyInfoDataRow.CorporateIdEntityColumn, EntityQueryOp.EQ, cCommonUser.CurrentUser.CorporateId);
             query.AddClause(CompanyInfoDataRow.IsCorporateCompanyEntityColumn, EntityQueryOp.EQ, true);
             return Single<CompanyInfo>(pPersMgr, query, queryStrategy);
         }
@@ -76,7 +76,7 @@ namespace FranchiseLens.Helper_Classes
         {
             RdbQuery query = new RdbQuery(typeof(Inventory));
             query.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
-            query.AddClause(InventoryDataRow.DescriptionEntityColumn, EntityQueryOp.EQ, ((InventoryDataRow)pItem).Description);
+            query.AddClause(InventoryDataRow.DescriptionEntityColumn, EntityQueryOp.EQ, pItem.Description);
             return Single<Inventory>(pPersMgr, query, queryStrategy);
         }
 

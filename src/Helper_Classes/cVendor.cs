@@ -34,7 +34,7 @@ namespace FranchiseLens.Helper_Classes
 
         public static bool isNullEntity(Vendor pItem)
         {
-            return pItem == null || pItem.IsNullEntity || ((VendorDataRow)pItem).CompanyCode == null;
+            return pItem == null || pItem.IsNullEntity || pItem.CompanyCode == null;
         }
     }
 }

@@ -122,21 +122,21 @@ namespace FranchiseLens.InvForms
 			// ReplaceRange fills the new list from the query result, so the pick list holds only
 			// what that query returns.
 			DepartmentList.ReplaceRange(
-				cPersistenceHelper.GetDepartment((PersistenceManager)pPersMgr,
+				cPersistenceHelper.GetDepartment(pPersMgr,
 				cCommonUser.CurrentCompany.CompanyCode, QueryStrategy.Normal));
 
 			Category = null;
 			Category_Check = false;
 			CategoryList = new EntityList<Categories>();
 			CategoryList.ReplaceRange(
-				cPersistenceHelper.GetCategory((PersistenceManager)pPersMgr,
+				cPersistenceHelper.GetCategory(pPersMgr,
 				cCommonUser.CurrentCompany.CompanyCode, QueryStrategy.Normal));
 
 			Vendor = null;
 			Vendor_Check = false;
 			VendorList = new EntityList<Vendor>();
 			VendorList.ReplaceRange(
-				cPersistenceHelper.GetVendor((PersistenceManager)pPersMgr,
+				cPersistenceHelper.GetVendor(pPersMgr,
 				cCommonUser.CurrentCompany.CompanyCode, QueryStrategy.Normal));
 
 			VendorItemNum = "";

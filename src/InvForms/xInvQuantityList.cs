@@ -60,7 +60,7 @@ namespace FranchiseLens.InvForms
 
 			RdbQuery rdbQry = new RdbQuery(typeof(InvStoreQuantity));
 			// Only active rows of the current company are listed.
-			rdbQry.AddClause(InvStoreQuantityDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, ((CompanyInfoDataRow)cCommonUser.CurrentCompany).CompanyCode);
+			rdbQry.AddClause(InvStoreQuantityDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, cCommonUser.CurrentCompany.CompanyCode);
 			rdbQry.AddClause(InvStoreQuantityDataRow.InactiveEntityColumn, EntityQueryOp.EQ, false);
 
 			PagedRdbQuery pagedQuery = new PagedRdbQuery(rdbQry);

@@ -75,7 +75,7 @@ namespace FranchiseLens.InvForms
 			searchSku = textSku.Text.Trim();
 			if (searchSku != "")
 			{
-				Barcodes aBarcode = cPersistenceHelper.GetBarcodes_SingleExisting(mPersMgr, ((CompanyInfoDataRow)cCommonUser.CurrentCompany).CompanyCode,
+				Barcodes aBarcode = cPersistenceHelper.GetBarcodes_SingleExisting(mPersMgr, cCommonUser.CurrentCompany.CompanyCode,
 						null, searchSku, QueryStrategy.Normal);
 
 				if (aBarcode != null)

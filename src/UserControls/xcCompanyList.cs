@@ -36,7 +36,7 @@ namespace FranchiseLens.UserControls
         {
             System.DateTime t = DateTime.Now;
 
-            int pCorporateId = ((CorporateUserDataRow)cCommonUser.CurrentUser).CorporateId;
+            int pCorporateId = cCommonUser.CurrentUser.CorporateId;
 
             mCompanyInfo.ReplaceRange(cPersistenceHelper.GetCompanyInfo_CorporateId(mPersMgr, pCorporateId, QueryStrategy.Normal));
             // Sort corporate companies first before building the bound list, so grid rows and
@@ -58,7 +58,7 @@ namespace FranchiseLens.UserControls
             {
                 // Grid rows are bound to companyInfoList, so this index into mCompanyInfo holds
                 // only while buildList keeps the same order and count.
-                CompanyInfo c = (CompanyInfo)mCompanyInfo[vRow];
+                CompanyInfo c = mCompanyInfo[vRow];
                 cCommonUser.CurrentCompany = c;
 
                 // Setting the flag after the company lets other parts of the program see the
@@ -73,14 +73,14 @@ namespace FranchiseLens.UserControls
 
             if (c != null)
             {
-                int x = cConvert .ToInt (((CorporateInfoDataRow)c).FranchiseePriceLevel);
+                int x = cConvert .ToInt (c.FranchiseePriceLevel);
                 x = CorpUser.xFranchiseePriceLevel.ShowForm(x);
 
                 // Save only when the dialog returned a different level, so cancelling or keeping
                 // the value writes nothing.
-                if (x != ((CorporateInfoDataRow)c).FranchiseePriceLevel)
+                if (x != c.FranchiseePriceLevel)
                 {
-                    ((CorporateInfoDataRow)c).FranchiseePriceLevel = x;
+                    c.FranchiseePriceLevel = x;
                     cPersistenceHelper.SaveChanges(mPersMgr, c);
                 }
             }
@@ -96,7 +96,7 @@ namespace FranchiseLens.UserControls
                     // change AllowCreateInv.
                     CompanyInfo c = mCompanyInfo[mCompanyInfoGV.GetDataSourceRowIndex(mCompanyInfoGV.FocusedRowHandle)];
 
-                    if (((CompanyInfoDataRow)c).IsCorporateCompany == true)
+                    if (c.IsCorporateCompany == true)
                         e.Cancel = true;
 
                 }

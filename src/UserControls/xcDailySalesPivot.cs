@@ -128,7 +128,7 @@ namespace FranchiseLens.UserControls
                 {
                     // Today's figures take the local date from DateTime.Today. The other periods
                     // pass no date, so their range is chosen inside the helper.
-                    mWkstDaily.ReplaceRange( cPersistenceHelper.GetWkstDailyTotal( mPersMgr , ( ( CompanyInfoDataRow ) cCommonUser.CurrentCompany ).CompanyCode , DateTime.Today , QueryStrategy.DataSourceThenCache ) );
+                    mWkstDaily.ReplaceRange( cPersistenceHelper.GetWkstDailyTotal( mPersMgr , cCommonUser.CurrentCompany.CompanyCode , DateTime.Today , QueryStrategy.DataSourceThenCache ) );
                     // The designer gives this binding source a type, not a list, so the fields can
                     // be laid out. Assigning the filled list here is what supplies the rows.
                     mWkstDailyBS.DataSource = mWkstDaily;
@@ -139,19 +139,19 @@ namespace FranchiseLens.UserControls
                 {
                     // Every query filters by the current company's code. Switching company shows
                     // new figures only after the next tab load.
-                    mWkstWeekly.ReplaceRange( cPersistenceHelper.GetWkstWeeklyTotal_WTD( mPersMgr , ( ( CompanyInfoDataRow ) cCommonUser.CurrentCompany ).CompanyCode , QueryStrategy.DataSourceThenCache ) );
+                    mWkstWeekly.ReplaceRange( cPersistenceHelper.GetWkstWeeklyTotal_WTD( mPersMgr , cCommonUser.CurrentCompany.CompanyCode , QueryStrategy.DataSourceThenCache ) );
                     mWkstWeeklyBS.DataSource = mWkstWeekly;
                     pivotWeekToDate.RefreshData();
                 }
                 else if( xtraTabControl1.SelectedTabPage == tabMonthToDate )
                 {
-                    mWkstMonthly.ReplaceRange( cPersistenceHelper.GetWkstMonthlyTotal_MTD( mPersMgr , ( ( CompanyInfoDataRow ) cCommonUser.CurrentCompany ).CompanyCode , QueryStrategy.DataSourceThenCache ) );
+                    mWkstMonthly.ReplaceRange( cPersistenceHelper.GetWkstMonthlyTotal_MTD( mPersMgr , cCommonUser.CurrentCompany.CompanyCode , QueryStrategy.DataSourceThenCache ) );
                     mWkstMonthlyBS.DataSource = mWkstMonthly;
                     pivotMonthToDate.RefreshData();
                 }
                 else if( xtraTabControl1.SelectedTabPage == tabYearToDate )
                 {
-                    mWkstYear.ReplaceRange( cPersistenceHelper.GetWkstMonthlyTotal_YTD( mPersMgr , ( ( CompanyInfoDataRow ) cCommonUser.CurrentCompany ).CompanyCode , QueryStrategy.DataSourceThenCache ) );
+                    mWkstYear.ReplaceRange( cPersistenceHelper.GetWkstMonthlyTotal_YTD( mPersMgr , cCommonUser.CurrentCompany.CompanyCode , QueryStrategy.DataSourceThenCache ) );
                     mWkstYearBS.DataSource = mWkstYear;
                     pivotYearToDate.RefreshData();
                 }
