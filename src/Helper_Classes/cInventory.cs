@@ -27,19 +27,19 @@ namespace FranchiseLens.Helper_Classes
 
 
 
-            EntityList<CompanyInfo> tempList = new EntityList<CompanyInfo>();
-            tempList.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, cCommonUser.CurrentCorporateInfo.Id, queryStrategy));
-            foreach (CompanyInfo vTemp in tempList)
+            EntityList<CompanyInfo> companies = new EntityList<CompanyInfo>();
+            companies.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, cCommonUser.CurrentCorporateInfo.Id, queryStrategy));
+            foreach (CompanyInfo vCompany in companies)
             {
                 // First pass asks every store for its own first free code and keeps the highest
                 // numeric one. With an empty tempSKU the comparison starts from whatever
                 // cConvert.ToDecimal gives for an empty string.
-                string tempSKU2 = GenerateNewSku(pPersMgr, vTemp, excludeItemNum, queryStrategy);
+                string companySku = GenerateNewSku(pPersMgr, vCompany, excludeItemNum, queryStrategy);
                 decimal vNew = cConvert.ToDecimal(tempSKU);
-                decimal vTempA = cConvert.ToDecimal(tempSKU2);
-                if (vTempA > vNew)
+                decimal vCompanySku = cConvert.ToDecimal(companySku);
+                if (vCompanySku > vNew)
                 {
-                    tempSKU = tempSKU2;
+                    tempSKU = companySku;
                 }
             }
 
@@ -47,18 +47,18 @@ namespace FranchiseLens.Helper_Classes
             while (vRaised)
             {
                 vRaised = false;
-                foreach (CompanyInfo vTemp in tempList)
+                foreach (CompanyInfo vCompany in companies)
                 {
                     // Second pass restarts each store's search from the running maximum, so a code
                     // that is free in one store but taken in another is pushed past; the first pass
                     // alone can return a code another store already uses. A raise is checked again
                     // in every store, the earlier ones included.
-                    string tempSKU2 = GenerateNewSku(pPersMgr, vTemp, tempSKU, excludeItemNum, queryStrategy);
+                    string companySku = GenerateNewSku(pPersMgr, vCompany, tempSKU, excludeItemNum, queryStrategy);
                     decimal vNew = cConvert.ToDecimal(tempSKU);
-                    decimal vTempA = cConvert.ToDecimal(tempSKU2);
-                    if (vTempA > vNew)
+                    decimal vCompanySku = cConvert.ToDecimal(companySku);
+                    if (vCompanySku > vNew)
                     {
-                        tempSKU = tempSKU2;
+                        tempSKU = companySku;
                         vRaised = true;
                     }
                 }
@@ -188,17 +188,17 @@ namespace FranchiseLens.Helper_Classes
         }
 
         /// <summary>
-        /// Counts up from mGenSku until no item or barcode in the head office holds the code. A
+        /// Counts up from startSku until no item or barcode in the head office holds the code. A
         /// user must be signed in, or reading its CorporateId throws.
         /// </summary>
-        public static string GenerateNewSku_Corporate(IdeaBlade.Persistence.PersistenceManager pPersMgr, long mGenSku, Nullable<Int64> excludeItemNum, QueryStrategy queryStrategy)
+        public static string GenerateNewSku_Corporate(IdeaBlade.Persistence.PersistenceManager pPersMgr, long startSku, Nullable<Int64> excludeItemNum, QueryStrategy queryStrategy)
         {
-            string vNewSku = mGenSku.ToString();
+            string vNewSku = startSku.ToString();
             bool myFound = false;
             while (myFound == false)
             {
                 myFound = true;
-                vNewSku = mGenSku.ToString();
+                vNewSku = startSku.ToString();
 
                 Inventory existingItem = cPersistenceHelper.GetInventory_SingleCorp(pPersMgr, cCommonUser.CurrentUser.CorporateId, vNewSku, queryStrategy);
                 if (existingItem != null) myFound = false;
@@ -211,7 +211,7 @@ namespace FranchiseLens.Helper_Classes
                 {
                     break;
                 }
-                mGenSku = mGenSku + 1;
+                startSku = startSku + 1;
             }
             return vNewSku;
         }
@@ -298,16 +298,16 @@ namespace FranchiseLens.Helper_Classes
             if (InvSettings.Default.LastSysCreatedSku != null | InvSettings.Default.LastSysCreatedSku != "")
                 newSku = cConvert.ToInt64(InvSettings.Default.LastSysCreatedSku);
 
-            EntityList<CompanyInfo> localItems = new EntityList<CompanyInfo>();
-            localItems.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, cCommonUser.CurrentCorporateInfo.Id, queryStrategy));
-            foreach (CompanyInfo vTemp in localItems)
+            EntityList<CompanyInfo> companies = new EntityList<CompanyInfo>();
+            companies.ReplaceRange( cPersistenceHelper.GetCompanyInfo_CorporateId(pPersMgr, cCommonUser.CurrentCorporateInfo.Id, queryStrategy));
+            foreach (CompanyInfo vCompany in companies)
             {
-                int tempInvCount = GetCompanyInvCount(pPersMgr, vTemp.CompanyCode);
+                int tempInvCount = GetCompanyInvCount(pPersMgr, vCompany.CompanyCode);
                 if (tempInvCount > newSku)
                 {
                     newSku = tempInvCount;
                 }
-                long tempNewSku = GetNewSku_Local(pPersMgr, vTemp, newSku);
+                long tempNewSku = GetNewSku_Local(pPersMgr, vCompany, newSku);
                 if (tempNewSku > newSku)
                 {
                     newSku = tempNewSku;
@@ -320,9 +320,9 @@ namespace FranchiseLens.Helper_Classes
             while (vRaised)
             {
                 vRaised = false;
-                foreach (CompanyInfo vTemp in localItems)
+                foreach (CompanyInfo vCompany in companies)
                 {
-                    long tempNewSku = GetNewSku_Local(pPersMgr, vTemp, newSku);
+                    long tempNewSku = GetNewSku_Local(pPersMgr, vCompany, newSku);
                     if (tempNewSku > newSku)
                     {
                         newSku = tempNewSku;
@@ -353,10 +353,10 @@ namespace FranchiseLens.Helper_Classes
                 IdeaBlade.Persistence.Rdb.RdbQuery query = new IdeaBlade.Persistence.Rdb.RdbQuery(typeof(Inventory));
                 query.AddClause(InventoryDataRow.CompanyCodeEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, pCompany.CompanyCode);
                 query.AddClause(InventoryDataRow.SkuEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, SkuCode);
-                Inventory list01 = pPersMgr.GetEntity<Inventory>(query, QueryStrategy.Normal);
+                Inventory existingItem = pPersMgr.GetEntity<Inventory>(query, QueryStrategy.Normal);
                 // A null result, a null entity or a row without a store code all count as free,
                 // which ends the loop.
-                if (isNullEntity(list01))
+                if (isNullEntity(existingItem))
                     mCheckSku = false;
                 else
                     nextSku = nextSku + 1;
@@ -427,30 +427,30 @@ namespace FranchiseLens.Helper_Classes
             cProgressBox.Show();
             cProgressBox.UpdateProgress(0, 1, "Pushing Prices");
 
-            EntityList<Inventory> list01 = new EntityList<Inventory>();
-            RdbQuery query01 = new RdbQuery(typeof(Inventory));
-            query01.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
+            EntityList<Inventory> corpItems = new EntityList<Inventory>();
+            RdbQuery corpItemQuery = new RdbQuery(typeof(Inventory));
+            corpItemQuery.AddClause(InventoryDataRow.CompanyCodeEntityColumn, EntityQueryOp.EQ, companyCode);
             // Only rows with a head-office id and PriceLocked true are pushed.
-            query01.AddClause(InventoryDataRow.CorporateIdEntityColumn, EntityQueryOp.NE, null);
-            query01.AddClause(InventoryDataRow.PriceLockedEntityColumn, EntityQueryOp.EQ, true); 
+            corpItemQuery.AddClause(InventoryDataRow.CorporateIdEntityColumn, EntityQueryOp.NE, null);
+            corpItemQuery.AddClause(InventoryDataRow.PriceLockedEntityColumn, EntityQueryOp.EQ, true); 
 
-            PagedRdbQuery query = new PagedRdbQuery(query01)
+            PagedRdbQuery query = new PagedRdbQuery(corpItemQuery)
             {
                 PageSize = 1000,
                 PagesShouldOverlap = false
             };
 
-            list01.ReplaceRange(pPersMgr.GetEntities<Inventory>(query, QueryStrategy.Normal));
+            corpItems.ReplaceRange(pPersMgr.GetEntities<Inventory>(query, QueryStrategy.Normal));
 
             // The first page is handled before the loop because IsLastPage is tested only after a
             // page has been read.
-            PushPrices_Page(pPersMgr, companyCode, list01, query.CurrentPage);
+            PushPrices_Page(pPersMgr, companyCode, corpItems, query.CurrentPage);
 
             while (query.IsLastPage == false)
             {
                 query.NextPage();
-                list01.ReplaceRange(pPersMgr.GetEntities<Inventory>(query, QueryStrategy.Normal));
-                PushPrices_Page(pPersMgr, companyCode, list01, query.CurrentPage);
+                corpItems.ReplaceRange(pPersMgr.GetEntities<Inventory>(query, QueryStrategy.Normal));
+                PushPrices_Page(pPersMgr, companyCode, corpItems, query.CurrentPage);
             }
             cProgressBox.UpdateProgress(1, 1, "Pushing Prices");
             cProgressBox.Close();
@@ -461,23 +461,23 @@ namespace FranchiseLens.Helper_Classes
         /// the progress box per item. Values are assigned only when they differ, so unchanged rows
         /// stay unmodified.
         /// </summary>
-        public static void PushPrices_Page(IdeaBlade.Persistence.PersistenceManager pPersMgr, Nullable<Int64> companyCode, EntityList<Inventory> list01, int pageId = 1)
+        public static void PushPrices_Page(IdeaBlade.Persistence.PersistenceManager pPersMgr, Nullable<Int64> companyCode, EntityList<Inventory> corpItems, int pageId = 1)
         {
             int vCounter = 0;
-            int totalItems = list01.Count();
-            EntityList<Inventory> tempList02 = new EntityList<Inventory>();
-            foreach (Inventory vCorpItem in list01)
+            int totalItems = corpItems.Count();
+            EntityList<Inventory> childItems = new EntityList<Inventory>();
+            foreach (Inventory vCorpItem in corpItems)
             {
                 vCounter++;
                 cProgressBox.UpdateProgress(vCounter, totalItems, string.Format("Pushing Prices, Page {0}", pageId)); 
 
-                tempList02.ReplaceRange( getCorpChildItems(pPersMgr, vCorpItem, QueryStrategy.Normal));
-                foreach (Inventory vTemp02 in tempList02)
+                childItems.ReplaceRange( getCorpChildItems(pPersMgr, vCorpItem, QueryStrategy.Normal));
+                foreach (Inventory vChildItem in childItems)
                 {
                     // Price is copied only while the head-office item is locked; the lock flag
                     // itself is always brought in line.
-                    if (vTemp02.Price != vCorpItem.Price && vCorpItem.PriceLocked == true ) vTemp02.Price = vCorpItem.Price;
-                    if (vTemp02.PriceLocked != vCorpItem.PriceLocked) vTemp02.PriceLocked = vCorpItem.PriceLocked;
+                    if (vChildItem.Price != vCorpItem.Price && vCorpItem.PriceLocked == true ) vChildItem.Price = vCorpItem.Price;
+                    if (vChildItem.PriceLocked != vCorpItem.PriceLocked) vChildItem.PriceLocked = vCorpItem.PriceLocked;
                 }
             }            
         }

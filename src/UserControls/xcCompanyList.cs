@@ -73,14 +73,14 @@ namespace FranchiseLens.UserControls
 
             if (c != null)
             {
-                int x = cConvert .ToInt (c.FranchiseePriceLevel);
-                x = CorpUser.xFranchiseePriceLevel.ShowForm(x);
+                int priceLevel = cConvert.ToInt(c.FranchiseePriceLevel);
+                priceLevel = CorpUser.xFranchiseePriceLevel.ShowForm(priceLevel);
 
                 // Save only when the dialog returned a different level, so cancelling or keeping
                 // the value writes nothing.
-                if (x != c.FranchiseePriceLevel)
+                if (priceLevel != c.FranchiseePriceLevel)
                 {
-                    c.FranchiseePriceLevel = x;
+                    c.FranchiseePriceLevel = priceLevel;
                     cPersistenceHelper.SaveChanges(mPersMgr, c);
                 }
             }
