@@ -63,7 +63,7 @@ namespace FranchiseLens
             // Finish Initialization
             InitializeComponent();
 
-            this.Text = "DaldaRix Franchise Lens";
+            this.Text = cCompanyConstants.ProgramName;
 
             // Set variable to make sure first login part is done ( copied code )
             firstLoginNotDone = true;
@@ -737,7 +737,7 @@ namespace FranchiseLens
 
         private void textUsername_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 textPassword.Focus();
             }
@@ -750,7 +750,7 @@ namespace FranchiseLens
 
         private void textPassword_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 buttonLogin_Click(new object(), new EventArgs());
             }
@@ -864,7 +864,7 @@ namespace FranchiseLens
 
                 ChangeControlsEnabled((cCommonUser.CurrentUser != null));
 
-                this.Text = "DaldaRix Franchise Lens" + companyName;
+                this.Text = cCompanyConstants.ProgramName + companyName;
             }
 
             if (checkFormActive)

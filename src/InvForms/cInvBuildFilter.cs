@@ -161,29 +161,27 @@ namespace FranchiseLens.InvForms
 
 			Descrip2 = "";
 			Descrip2_Check = false;
-			// This literal must equal cInvBuildFilterTypes.typeStartsWith exactly, or comparisons
-			// against the constants will not match.
-			Descrip2_Type = "Starts With";
+			Descrip2_Type = cInvBuildFilterTypes.typeStartsWith;
 
 			Descrip3 = "";
 			Descrip3_Check = false;
-			Descrip3_Type = "Starts With";
+			Descrip3_Type = cInvBuildFilterTypes.typeStartsWith;
 
 			Descrip4 = "";
 			Descrip4_Check = false;
-			Descrip4_Type = "Starts With";
+			Descrip4_Type = cInvBuildFilterTypes.typeStartsWith;
 
 			Size = "";
 			Size_Check = false;
-			Size_Type = "Starts With";
+			Size_Type = cInvBuildFilterTypes.typeStartsWith;
 
 			Attribute = "";
 			Attribute_Check = false;
-			Attribute_Type = "Starts With";
+			Attribute_Type = cInvBuildFilterTypes.typeStartsWith;
 
 			Attribute2 = "";
 			Attribute2_Check = false;
-			Attribute2_Type = "Starts With";
+			Attribute2_Type = cInvBuildFilterTypes.typeStartsWith;
 
 			Inactive = false;
 			Inactive_Check = true;

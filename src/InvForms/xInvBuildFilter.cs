@@ -44,9 +44,9 @@ namespace FranchiseLens.InvForms
             // The list is rebuilt on every Load and added to each match-type combo. These strings
             // are the only values the combos can return, because their text editors are disabled.
             this.filterTypes = new List<string>();
-            this.filterTypes.Add("Starts With");
-            this.filterTypes.Add("Contains");
-            this.filterTypes.Add("Exact");
+            this.filterTypes.Add(cInvBuildFilterTypes.typeStartsWith);
+            this.filterTypes.Add(cInvBuildFilterTypes.typeContains);
+            this.filterTypes.Add(cInvBuildFilterTypes.typeExact);
 
             // A null argument gets a default filter, so ShowForm never returns null after a normal
             // close.

@@ -38,7 +38,7 @@ namespace FranchiseLens.InvForms
         {
             InitializeComponent();
 
-            this.Text = "DaldaRix Franchise Lens - Inventory Edit";
+            this.Text = cCompanyConstants.ProgramName + " - Inventory Edit";
 
             mPersMgr = pPersMgr;
             bInventory = pInventory;
@@ -1028,7 +1028,7 @@ namespace FranchiseLens.InvForms
             useNewCorporateSku |= useNewSku;
 
             // Find by Description
-            if (matchBy == "Description")
+            if (matchBy == cInvAddCompany.matchByDescription)
                 item = cPersistenceHelper.GetInventory_Single(mPersMgr, vCompany.CompanyCode, bInventory, QueryStrategy.Normal);
 
             // Return Result
@@ -1201,7 +1201,7 @@ namespace FranchiseLens.InvForms
 
                 // The barcode dialog returns this text on cancel; any other text, empty text
                 // included, is added as a barcode.
-                if (barcode != "*Cancel*")
+                if (barcode != cCompanyConstants.CancelString)
                 {
                     Model.Barcodes barc = Model.Barcodes.Create(mPersMgr, bInventory.CompanyCode, bInventory.CorporateId, bInventory.ItemNum, barcode);
                     mBarcode.Add(barc);
