@@ -63,9 +63,9 @@ namespace FranchiseLens
             return DateTime.Now;
         }
 
-        public static void log_General(string comment, TimeSpan startTime)
+        public static void log_General(string comment, TimeSpan duration)
         {
-            log_General(FranchiseLens.Helper_Classes.cString.ToTimeDuration(comment, startTime));
+            log_General(FranchiseLens.Helper_Classes.cString.ToTimeDuration(comment, duration));
         }
 
     }
